@@ -280,7 +280,7 @@ namespace cydavia.OpenPortal
       // Only the name or the set of groups changes the cached group list; membership edits alone
       // leave the cache as it is.
       if (this.NewGroup || this.iName.Text != this.OriginalGroup["name"])
-        CachedLists.Groups = (Ini[]) null;
+        CachedLists.Groups = null;
       this.Cancelled = false;
       this.Close();
     }

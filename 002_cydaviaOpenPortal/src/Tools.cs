@@ -247,7 +247,7 @@ namespace cydavia.OpenPortal
             while (true)
                 try
                 {
-                    if (Process.GetProcessById(pid) == null)
+                    if (Process.GetProcessById(pid).HasExited)
                         return;
                     Thread.Sleep(100);
                 }

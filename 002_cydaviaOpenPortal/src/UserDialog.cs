@@ -25,7 +25,7 @@ namespace cydavia.OpenPortal
 
             InitializeComponent();
 
-            Objects = new WebserviceCaller.ObjectStatePreviewList(null, "id", WebserviceCaller.ObjectStatePreviewList.State.Keep);
+            Objects = new WebserviceCaller.ObjectStatePreviewList(null, "id", WebserviceCaller.ObjectStatePreviewList.State.Original);
             ObjectManager = new WebserviceCaller.ObjectStatePreviewListViewManager(GroupList, Objects, this.SetItem, null, false);
             // Snapshot of the values as loaded. Save compares the e-mail against it to decide
             // whether a duplicate check is needed.
@@ -64,7 +64,7 @@ namespace cydavia.OpenPortal
 
                 // Memberships already on the server start as Keep, so save sends only the changes
                 // the user makes afterwards. A non-numeric id makes int.Parse throw.
-                foreach (string value in entries.Values) Objects.Add(CachedLists.GetGroup(int.Parse(new WebserviceCaller.Ini(value)["id"])), WebserviceCaller.ObjectStatePreviewList.State.Keep);
+                foreach (string value in entries.Values) Objects.Add(CachedLists.GetGroup(int.Parse(new WebserviceCaller.Ini(value)["id"])), WebserviceCaller.ObjectStatePreviewList.State.Original);
 
                 // Existing users may leave the password blank to keep it, hence the different
                 // label.
@@ -123,8 +123,8 @@ namespace cydavia.OpenPortal
             switch (state)
             {
                 // Indices follow GroupImages: 0 users1, 1 add, 2 delete.
-                case WebserviceCaller.ObjectStatePreviewList.State.Create: item.ImageIndex = 1; break;
-                case WebserviceCaller.ObjectStatePreviewList.State.Remove: item.ImageIndex = 2; break;
+                case WebserviceCaller.ObjectStatePreviewList.State.New: item.ImageIndex = 1; break;
+                case WebserviceCaller.ObjectStatePreviewList.State.ToDelete: item.ImageIndex = 2; break;
                 default: item.ImageIndex = 0; break;
             }
             item.Text = obj["name"];
@@ -165,7 +165,7 @@ namespace cydavia.OpenPortal
                 form.ShowDialog();
                 if (form.Cancelled) return;
 
-                ObjectManager.AddObject(form.SelectedGroup, WebserviceCaller.ObjectStatePreviewList.State.Create);
+                ObjectManager.AddObject(form.SelectedGroup, WebserviceCaller.ObjectStatePreviewList.State.New);
             }
         }
 
@@ -294,7 +294,7 @@ namespace cydavia.OpenPortal
 
             // Removals run before additions. A failure stops at that group and leaves the dialog
             // open; earlier calls are not rolled back.
-            foreach (WebserviceCaller.Ini group in Objects.GetObjects(WebserviceCaller.ObjectStatePreviewList.State.Remove))
+            foreach (WebserviceCaller.Ini group in Objects.GetObjects(WebserviceCaller.ObjectStatePreviewList.State.ToDelete))
             {
                 request["gid"] = group["id"];
                 if (!WebserviceCaller.WebserviceRequest.SendRequestBool(WebserviceCaller.WebserviceRequest.GetServiceUri("acl"), "RemoveUserFromGroup", request))
@@ -304,7 +304,7 @@ namespace cydavia.OpenPortal
                 }
             }
 
-            foreach (WebserviceCaller.Ini group in Objects.GetObjects(WebserviceCaller.ObjectStatePreviewList.State.Create))
+            foreach (WebserviceCaller.Ini group in Objects.GetObjects(WebserviceCaller.ObjectStatePreviewList.State.New))
             {
                 request["gid"] = group["id"];
                 if (!WebserviceCaller.WebserviceRequest.SendRequestBool(WebserviceCaller.WebserviceRequest.GetServiceUri("acl"), "AddUserToGroup", request))

@@ -98,8 +98,9 @@ namespace cydavia.OpenPortal
                 try
                 {
                     // GetProcessById throws ArgumentException once the process has exited, which
-                    // the catch turns into a normal return; it does not return null.
-                    if (Process.GetProcessById(pid) == null) return;
+                    // the catch turns into a normal return; Mono may still hand out the ended
+                    // process, which HasExited tells.
+                    if (Process.GetProcessById(pid).HasExited) return;
 
                     Thread.Sleep(100);
                 }

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace cydavia.Tests
+{
+    /// <summary>
+    /// Runs test code on one UI thread and answers the modal windows it opens, as a user would.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var t = new Thread(() => { foreach (var a in Queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+        }
+
+        /// <summary>Texts of the message boxes seen by the last Run: "caption: text".</summary>
+        public static List<string> Boxes { get; } = new List<string>();
+
+        /// <summary>
+        /// Runs the action; every modal window that opens meanwhile goes to the handler (a message
+        /// box is answered with the button whose text the handler returns; null closes it).
+        /// </summary>
+        public static T Run<T>(Func<T> action, Func<Form, string> handler = null)
+        {
+            T result = default(T);
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            Queue.Add(() =>
+            {
+                Boxes.Clear();
+                var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
+                        bool box = f.GetType().Name.Contains("MessageBox");
+                        if (box) Boxes.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                        var answer = handler?.Invoke(f);
+                        var button = All(f).OfType<Button>().FirstOrDefault(b => answer != null && b.Text.Replace("&", "") == answer);
+                        if (button != null) button.PerformClick();
+                        else if (box || answer == null) f.Close();
+                    }
+                };
+                timer.Start();
+                try { result = action(); }
+                catch (Exception ex) { error = ex; }
+                timer.Dispose();
+                done.Set();
+            });
+            Assert.True(done.Wait(TimeSpan.FromMinutes(2)), "the UI did not finish");
+            if (error != null) throw new Exception("UI action failed", error);
+            return result;
+        }
+
+        public static void Run(Action action, Func<Form, string> handler = null) => Run(() => { action(); return 0; }, handler);
+
+        public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        /// <summary>The repository root, found above the test assembly.</summary>
+        public static string Root
+        {
+            get
+            {
+                var d = AppDomain.CurrentDomain.BaseDirectory;
+                while (!System.IO.File.Exists(System.IO.Path.Combine(d, "cydavia.sln"))) d = System.IO.Path.GetDirectoryName(d);
+                return d;
+            }
+        }
+    }
+}
