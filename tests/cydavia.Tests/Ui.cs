@@ -67,6 +67,23 @@ namespace cydavia.Tests
 
         public static void Run(Action action, Func<Form, string> handler = null) => Run(() => { action(); return 0; }, handler);
 
+        /// <summary>A control or other field of a form, by its name in the designer code.</summary>
+        public static T Get<T>(object owner, string name) => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(owner);
+
+        /// <summary>Shows a form as a user sees it, so that its buttons can be clicked.</summary>
+        public static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Selects the list items with this text in one of their columns.</summary>
+        public static void Select(ListView list, params string[] texts)
+        {
+            foreach (ListViewItem i in list.Items) i.Selected = i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => texts.Contains(s.Text));
+        }
+
         public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         /// <summary>The repository root, found above the test assembly.</summary>

@@ -1,0 +1,298 @@
+// Stand-in for the maker's portal server, which is not to be had: each call the management
+// program makes, answered from what the store holds, in the shape its caller reads.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using cydavia.WebserviceCaller;
+
+namespace cydavia.OpenPortalServer
+{
+    public class Services
+    {
+        private readonly Store db;
+        private readonly Dictionary<string, Func<Ini, object>> calls = new Dictionary<string, Func<Ini, object>>(StringComparer.OrdinalIgnoreCase);
+        private string baseUri;
+
+        private static readonly string[] Transient = { "sid", "_call", "id", "token" };
+
+        public Services(Store store)
+        {
+            db = store;
+
+            // auth
+            On("auth:Environment", a => Environment(a["sid"]));
+            On("auth:GetCountries", a => db.One("countries"));
+
+            // acl
+            On("acl:Users", a => Store.List((a.AsInt("gid") == 0 ? db.All("user") : Members("user", a["gid"])).Select(Public)));
+            On("acl:Groups", a => Store.List(a.AsInt("gid") == 0 ? db.All("group") : Members("group", a["gid"])));
+            On("acl:GroupGroups", a => Store.List(Members("group", a["gid"])));
+            On("acl:UserGroups", a => Store.List(db.All("group").Where(g => Store.Ids(g["users"]).Contains(a["uid"]))));
+            On("acl:LoadUser", a => Public(a.AsInt("uid") > 0 ? db.Get("user", a["uid"]) : db.Where("user", "aid", a["aid"]).FirstOrDefault()));
+            On("acl:LoadGroup", a => db.Get("group", a["gid"]) ?? new Ini());
+            On("acl:CreateGroup", a => db.Add("group", new Ini { { "name", a["name"] } }).AsInt("id"));
+            On("acl:UpdateGroup", a => Set(db.Get("group", a["gid"]), "name", a["name"]));
+            On("acl:DeleteGroup", a => db.Delete("group", new[] { a["id"] }) > 0);
+            On("acl:AddUserToGroup", a => Member(a["gid"], "users", a["uid"], true));
+            On("acl:RemoveUserFromGroup", a => Member(a["gid"], "users", a["uid"], false));
+            On("acl:AddGroupToGroup", a => Member(a["tid"], "groups", a["gid"], true));
+            On("acl:RemoveGroupFromGroup", a => Member(a["tid"], "groups", a["gid"], false));
+            On("acl:LoadObject", a => db.Get("aclobject", a["oid"]) ?? new Ini());
+            On("acl:ObjectInformation", a => ObjectInformation(a["oid"]));
+            On("acl:UpdateAcl", a => Merge(db.Get("aclobject", a["id"]), a.AsIni("acl")));
+            On("acl:GetAvailableDocumentation", a => db.All("documentation").Aggregate(new Ini(), (i, d) => { i[d["id"]] = d["id"]; return i; }));
+            On("acl:GetDocumentation", a => db.Get("documentation", a["type"])?["html"] ?? "");
+
+            // account: the list sends account ids to Delete, user ids to the others
+            On("account:Delete", a => db.All("user").RemoveAll(u => Store.Ids(a["ids"]).Contains(u["aid"])) > 0);
+            On("account:Lock", a => Set(db.Get("user", a["id"]), "locked", "1"));
+            On("account:UnLock", a => Set(db.Get("user", a["id"]), "locked", "0"));
+            On("account:AddAdministrator", a => Set(db.Get("user", a["id"]), "admin", "1"));
+            On("account:RemoveAdministrator", a => Set(db.Get("user", a["id"]), "admin", "0"));
+            On("account:SetPwd", a => Set(db.Where("user", "aid", a["id"]).FirstOrDefault(), "pwd", a["pwd"]));
+            On("account:CreateAccount", a => CreateAccount(a["email"], a["locale"]).AsInt("aid"));
+
+            // customer
+            On("customer:CustomerNumberExists", a => db.Where("user", "number", a["number"]).Any());
+            On("customer:EmailExists", a => db.All("user").Any(u => string.Equals(u["email"], a["email"], StringComparison.OrdinalIgnoreCase)));
+            On("customer:Create", a =>
+            {
+                var d = a.AsIni("data");
+                var u = CreateAccount(d["email"], d["language"]);
+                u["number"] = d["number"]; u["layout"] = d["layout"]; u["pwd"] = a["pwd"];
+                return u.AsInt("customer");
+            });
+            On("customer:Load", a => Customer(a["id"]) is Ini u ? new Ini { { "id", u["customer"] }, { "account", u["aid"] }, { "number", u["number"] }, { "email", u["email"] } } : new Ini());
+            On("customer:Update", a =>
+            {
+                var u = Customer(a["id"]);
+                var d = a.AsIni("data");
+                return Merge(u, new Ini { { "email", d["email"] }, { "locale", d["language"] }, { "layout", d["layout"] } });
+            });
+
+            // portal
+            On("portal:Portals", a => Store.List(db.All("portal")));
+            On("portal:LoadPortal", a => db.Get("portal", a["id"]) ?? new Ini());
+            On("portal:AddPortal", a => db.Add("portal", new Ini { { "name", a["name"] }, { "prefix", a["prefix"] }, { "db", a["db"] }, { "enabled", "1" }, { "start", "0" } }).AsInt("id"));
+            On("portal:UpdatePortal", a => Merge(db.Get("portal", a["id"]), Record(a)));
+            On("portal:DeletePortal", a => db.Delete("portal", new[] { a["id"] }) > 0 && db.All("selector").RemoveAll(s => s["pid"] == a["id"]) >= 0);
+            On("portal:SetStartPortal", a => db.Get("portal", a["id"]) is Ini p && db.All("portal").All(x => Set(x, "start", x == p ? "1" : "0")));
+            On("portal:ClearClientCache", a => Set(db.Get("portal", a["id"]), "cachecleared", TimeStamp.ToUnixTimestamp(DateTime.Now).ToString()));
+            On("portal:GetUri", a => db.Where("selector", "pid", a["id"]).Select(s => "http://" + s["domain"] + s["path"]).FirstOrDefault() ?? baseUri + "?portal=" + a["id"]);
+            On("portal:PortalSelectors", a => Store.List(db.Where("selector", "pid", a["id"])));
+            On("portal:AddPortalSelector", a => db.Add("selector", new Ini { { "pid", a["pid"] }, { "path", a["path"] }, { "domain", a["domain"] }, { "_aclid", AclObject("Portal selector " + a["domain"] + a["path"], "selector") } }).AsInt("id"));
+            On("portal:UpdatePortalSelector", a => Merge(db.Get("selector", a["id"]), new Ini { { "path", a["path"] }, { "domain", a["domain"] } }));
+            On("portal:DeletePortalSelector", a => db.Delete("selector", new[] { a["id"] }) > 0);
+
+            // table
+            On("table:TableNames", a => Tables(a).Aggregate(new Ini { AcceptEmpty = true }, (i, t) => { i[t["id"]] = db.Where("design", "table", t["id"]).Count().ToString(); return i; }));
+            On("table:TableAclIds", a => Tables(a).Aggregate(new Ini(), (i, t) => { i[t["id"]] = t["object"] + "," + t["aclid"]; return i; }));
+            On("table:TableFields", a => db.Where("field", "table", a["table"]).Aggregate(new Ini(), (i, f) => { i[f["field"]] = f.AsString; return i; }));
+            On("table:TableDesigns", a => Store.List(db.Where("design", "table", a["table"])));
+            On("table:LoadDesign", a => db.Get("design", a["id"]) ?? new Ini());
+            On("table:AddDesign", a => db.Add("design", Record(a)).AsInt("id").ToString());
+            On("table:UpdateDesign", a => Merge(db.Get("design", a["id"]), Record(a)) ? a["id"] : "");
+            On("table:DeleteDesign", a => db.Delete("design", new[] { a["id"] }) > 0);
+            On("table:TableSelections", a => Store.List(db.Where("selection", "table", a["table"])));
+            On("table:AddSelection", a => db.Add("selection", Record(a)).AsInt("id").ToString());
+            On("table:UpdateSelection", a => Merge(db.Get("selection", a["id"]), Record(a)) ? a["id"] : "");
+            On("table:DeleteSelection", a => db.Delete("selection", new[] { a["id"] }) > 0);
+            On("table:LoadData", LoadData);
+            On("table:DeleteData", a => db.Delete("row", Rows(Design(a["tdid"]), a.AsIni("add")).Select(r => r["id"]).Intersect(Store.Ids(a["ids"])).ToList()));
+            On("table:DeleteAllData", a => db.Delete("row", Rows(Design(a["tdid"]), new Ini()).Select(r => r["id"]).ToList()));
+
+            // form
+            On("form:Forms", a => Store.List(db.Where("form", "table", a["table"])));
+            On("form:Form", a => new Ini { { "settings", new Ini { ["fields"] = Store.List(db.Where("field", "table", a["table"]).Select(f => new Ini { { "field", f["field"] }, { "caption", f["field"] }, { "control", "text" } })).AsString }.AsString } });
+            On("form:LoadForm", a => db.Get("form", a["id"]) ?? new Ini());
+            On("form:AddForm", a => db.Add("form", Record(a)).AsInt("id"));
+            On("form:UpdateForm", a => Merge(db.Get("form", a["id"]), Record(a)) ? "1" : "0");
+            On("form:DeleteForm", a => db.Delete("form", new[] { a["id"] }) > 0);
+            On("form:LoadData", a => db.Get("row", a.ContainsKey("record") ? a["record"] : a["id"]) is Ini r && r["_table"] == Form(a)["table"] ? Row(r) : new Ini());
+            On("form:AddData", a =>
+            {
+                var form = Form(a);
+                if (form.Count == 0 || a.AsIni("data").Count == 0) return 0;
+                var r = a.AsIni("add");
+                Merge(r, a.AsIni("data"));
+                r["_table"] = form["table"];
+                return db.Add("row", r).AsInt("id");
+            });
+            On("form:UpdateData", a =>
+            {
+                var data = a.AsIni("data");
+                var r = db.Get("row", a.ContainsKey("record") ? a["record"] : data["id"]);
+                data.Remove("id");
+                return r != null && r["_table"] == Form(a)["table"] && Merge(r, data);
+            });
+            On("form:ValidateData", a => Form(a).Count > 0 && a.AsIni("data").Count > 0);
+
+            // module
+            On("module:Modules", a => Store.List(db.All("module")));
+            On("module:ModuleSettingsForm", a => db.Get("module", a["module"])?["settingsform"] ?? "");
+            On("module:GetModuleReadmeHtml", a => db.Get("module", a["module"])?["readme"] ?? "");
+            On("module:GetModuleLicense", a => db.Get("module", a["module"])?["license"] ?? "");
+            On("module:InstallModule", a => InstallModule(a));
+            On("module:UninstallModule", a => db.Delete("module", new[] { a["module"] }) > 0);
+            On("module:ModuleActivation", a => Set(db.Get("module", a["module"]), a.AsBool("global") ? "enabled" : "portalenabled", a.AsBool("enabled") ? "1" : "0"));
+            On("module:UpdateModuleSettings", a => Set(db.Get("module", a["module"]), "settings", a["data"]));
+        }
+
+        public void On(string name, Func<Ini, object> call) { calls[name] = call; }
+
+        public object Call(string baseUri, string service, string method, Ini args)
+        {
+            this.baseUri = baseUri;
+            Func<Ini, object> call;
+            if (!calls.TryGetValue(service + ":" + method, out call)) throw new InvalidOperationException("unknown call " + service + ":" + method);
+            return call(args);
+        }
+
+        public Store Db => db;
+        public string BaseUri => baseUri;
+
+        /// <summary>The session's environment; values of the environment record may name {base}.</summary>
+        private Ini Environment(string sid)
+        {
+            var user = db.Get("user", db.Get("session", sid)?["user"]);
+            if (user == null) return new Ini();
+            var env = new Ini();
+            foreach (var kv in db.One("environment")) env[kv.Key] = kv.Value.Replace("{base}", baseUri);
+            env.SetIni("accountinfo", new Ini { { "id", user["aid"] }, { "uid", user["id"] }, { "email", user["email"] }, { "admin", user["admin"] }, { "meta", user["meta"] } });
+            env.SetIni("locales", db.All("locale").Aggregate(new Ini(), (i, l) => { i[l["id"]] = l["name"]; return i; }));
+            env.SetIni("layouts", db.All("layout").Aggregate(new Ini(), (i, l) => { i.SetIni(l["id"], l); return i; }));
+            return env;
+        }
+
+        private static Ini Public(Ini user)
+        {
+            if (user == null) return new Ini();
+            var u = new Ini(user.AsString);
+            u.Remove("pwd");
+            return u;
+        }
+
+        private Ini CreateAccount(string email, string locale)
+        {
+            int n = db.All("user").Count + 1;
+            var u = db.Add("user", new Ini { { "email", email }, { "locale", locale }, { "admin", "0" }, { "guest", "0" }, { "locked", "0" } });
+            u["aid"] = (1000 + u.AsInt("id")).ToString();
+            u["customer"] = (2000 + u.AsInt("id")).ToString();
+            return u;
+        }
+
+        private Ini Customer(string id) => db.Where("user", "customer", id).FirstOrDefault();
+
+        private IEnumerable<Ini> Members(string collection, string gid) => Store.Ids(db.Get("group", gid)?[collection == "user" ? "users" : "groups"]).Select(id => db.Get(collection, id)).Where(r => r != null);
+
+        private bool Member(string gid, string key, string id, bool add)
+        {
+            var g = db.Get("group", gid);
+            if (g == null || id == "") return false;
+            var ids = Store.Ids(g[key]).Where(i => i != id).ToList();
+            if (add) ids.Add(id);
+            g[key] = Store.Join(ids);
+            return true;
+        }
+
+        private static bool Set(Ini record, string key, string value)
+        {
+            if (record == null) return false;
+            record[key] = value;
+            return true;
+        }
+
+        private static bool Merge(Ini record, Ini values)
+        {
+            if (record == null) return false;
+            foreach (var kv in values) record[kv.Key] = kv.Value;
+            return true;
+        }
+
+        /// <summary>What a call stores: its arguments, but the session and call names.</summary>
+        private static Ini Record(Ini args)
+        {
+            var r = new Ini { AcceptEmpty = true };
+            foreach (var kv in args) if (!Transient.Contains(kv.Key.ToLowerInvariant())) r[kv.Key] = kv.Value;
+            return r;
+        }
+
+        private string AclObject(string name, string type) => db.Add("aclobject", new Ini { { "name", name }, { "type", type }, { "access", "" } })["id"];
+
+        private Ini ObjectInformation(string oid)
+        {
+            var o = db.Get("aclobject", oid);
+            if (o == null) return new Ini();
+            var info = new Ini(o.AsString);
+            var perms = db.Where("permission", "type", o["type"]).ToList();
+            info.SetList("permissions", perms.Select(p => new Ini { { "id", p["id"] }, { "name", p["name"] } }.AsString).ToArray());
+            foreach (var kind in new[] { "users", "groups" })
+                info.SetList(kind, perms.SelectMany(p => Store.Ids(o["permission_" + kind + "_" + p["id"]])).Distinct().Select(id => new Ini { { "id", id } }.AsString).ToArray());
+            return info;
+        }
+
+        private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
+
+        private Ini Design(string id) => db.Get("design", id) ?? new Ini();
+        private Ini Form(Ini a) => db.Get("form", a["form"]) ?? new Ini();
+
+        /// <summary>The rows of a design's table that hold every value of "add".</summary>
+        private IEnumerable<Ini> Rows(Ini design, Ini add) => db.Where("row", "_table", design["table"]).Where(r => add.All(kv => r[kv.Key] == kv.Value));
+
+        private static Ini Row(Ini r)
+        {
+            var row = new Ini(r.AsString);
+            row.Remove("_table");
+            return row;
+        }
+
+        private object LoadData(Ini a)
+        {
+            var design = db.Get("design", a["tsid"]);
+            var selection = db.Get("selection", a["rsid"]);
+            if (design == null || selection == null) return new Ini();
+            var rows = Rows(design, a.AsIni("add")).ToList();
+            var columns = Store.Ids(a["querycolumn"] != "" ? a["querycolumn"] : selection["querycolumn"]);
+            if (a["query"] != "")
+                rows = rows.Where(r => (columns.Length > 0 ? columns : r.Keys).Any(c => r[c].IndexOf(a["query"], StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            string order = a["order"] != "" ? a["order"] : selection["order"] != "" ? selection["order"] : "id";
+            bool descending = a.ContainsKey("orderdirection") ? a["orderdirection"] == "1" : selection["orderdirection"].ToUpperInvariant() == "DESC";
+            Func<Ini, object> key = r => double.TryParse(r[order], out double d) ? (object)d.ToString("000000000000000.####") : r[order];
+            rows = (descending ? rows.OrderByDescending(key) : rows.OrderBy(key)).ToList();
+            int limit = a.AsInt("pagelimit") > 0 ? a.AsInt("pagelimit") : selection.AsInt("pagelimit") > 0 ? selection.AsInt("pagelimit") : Math.Max(rows.Count, 1);
+            int pages = (rows.Count + limit - 1) / limit;
+            int page = Math.Max(0, Math.Min(a.AsInt("page"), Math.Max(pages - 1, 0)));
+            var reply = new Ini();
+            foreach (var k in new[] { "name", "table", "settings", "addform", "editform", "viewform", "selectable", "multiselect", "searchable", "sortable", "pagination" }) reply[k] = design[k];
+            reply["deleteoption"] = reply["deleteable"] = design["deleteoption"];
+            reply.SetInt("page", page);
+            reply.SetInt("totalpages", pages);
+            reply.SetInt("hits", rows.Count);
+            reply["index"] = "id";
+            reply["querycolumn"] = string.Join(",", columns);
+            var table = db.Get("table", design["table"]) ?? new Ini();
+            var list = new Ini();
+            foreach (var r in rows.Skip(page * limit).Take(limit))
+            {
+                var row = Row(r);
+                row["_recordacl"] = table["recordacl"] == "1" ? "1" : "0";
+                if (r.ContainsKey("_aclid")) row["_acltype"] = design["table"];
+                list[r["id"]] = row.AsString;
+            }
+            reply.SetIni("rows", list);
+            return reply;
+        }
+
+        private object InstallModule(Ini a)
+        {
+            byte[] file = Convert.FromBase64String(a["module"]);
+            string name = a.AsBool("isZip") ? null : System.IO.Path.GetFileNameWithoutExtension(a["modulefilename"]);
+            if (a.AsBool("isZip"))
+                using (var zip = new System.IO.Compression.ZipArchive(new System.IO.MemoryStream(file)))
+                    name = zip.Entries.Select(e => e.FullName.Split('/')[0]).FirstOrDefault(n => n.Length > 0);
+            if (string.IsNullOrEmpty(name) || db.Get("module", name) != null) return "";
+            db.All("module").Add(new Ini { { "id", name }, { "name", name }, { "description", "" }, { "version", "1" }, { "enabled", "0" }, { "portalenabled", "0" } });
+            return name;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System.Linq;
+using System.Windows.Forms;
+using cydavia.OpenPortal;
+using cydavia.WebserviceCaller;
+using Xunit;
+
+namespace cydavia.Tests
+{
+    [Collection("server")]
+    public class OplibTests
+    {
+        public OplibTests(Server server) { Server.Login(); }
+
+        [Fact]
+        public void CachedListsLoadUsersGroupsPortalsAndTablesFromTheServer()
+        {
+            CachedLists.User = null; CachedLists.Groups = null; CachedLists.Portals = null; CachedLists.Tables = null;
+            Assert.Contains(CachedLists.User, u => u["email"] == "anna@example.org");
+            Assert.Contains(CachedLists.Groups, g => g["name"] == "Editors");
+            Assert.Contains(CachedLists.Portals, p => p["name"] == "Main portal");
+            var table = CachedLists.GetTable("addresses");
+            Assert.Equal("1", table["designs"]);
+            Assert.Equal("41", table["aclid"]);
+            Assert.Equal("anna@example.org", CachedLists.GetUserByAid(1002)["email"]);
+        }
+
+        [Fact]
+        public void GroupDialogSavesANewGroupWithAMemberUser()
+        {
+            Ui.Run(() =>
+            {
+                using (var dialog = Ui.Shown(new GroupDialog()))
+                {
+                    Ui.Get<TextBox>(dialog, "iName").Text = "Testers";
+                    Ui.Get<ToolStripButton>(dialog, "bAddUser").PerformClick();
+                    Ui.Get<Button>(dialog, "bSave").PerformClick();
+                    Assert.False(dialog.Cancelled);
+                }
+            }, f =>
+            {
+                Ui.Select(Ui.Get<ListView>(f, "UserList"), "anna@example.org");
+                Ui.Get<ToolStripButton>(f, "bChoose").PerformClick();
+                return "";
+            });
+            var group = CachedLists.Groups.Single(g => g["name"] == "Testers");
+            var members = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "Users", new Ini { { "sid", Server.Sid }, { "gid", group["id"] } });
+            Assert.Equal(new[] { "anna@example.org" }, members.Values.Select(v => new Ini(v)["email"]));
+        }
+
+        [Fact]
+        public void UserDialogSavesTheNewEmailAndGroupChanges()
+        {
+            var user = CachedLists.GetUserById(3);
+            Ui.Run(() =>
+            {
+                using (var dialog = Ui.Shown(new UserDialog(user)))
+                {
+                    Ui.Get<TextBox>(dialog, "iEmail").Text = "bernd.neu@example.org";
+                    var groups = Ui.Get<ListView>(dialog, "GroupList");
+                    Ui.Select(groups, "Editors");
+                    Ui.Get<ToolStripButton>(dialog, "bDelete").PerformClick();
+                    Ui.Get<Button>(dialog, "bSave").PerformClick();
+                    Assert.False(dialog.Cancelled);
+                }
+            });
+            CachedLists.User = null;
+            Assert.Equal("bernd.neu@example.org", CachedLists.GetUserById(3)["email"]);
+            var groupsOf = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "UserGroups", new Ini { { "sid", Server.Sid }, { "uid", "3" } });
+            Assert.Empty(groupsOf.Values);
+        }
+    }
+}
