@@ -36,7 +36,7 @@ namespace cydavia.OpenPortal {
 				PortalList,
 				1,
 				SortOrder.Ascending,
-				new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.Integer } }
+				new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.Numeric } }
 			);
 			// The constructor already calls the portal web service, so building this control
 			// blocks until the list has loaded or failed.

@@ -27,9 +27,9 @@ namespace cydavia.OpenPortal
       // Columns 1, 9 and 10 sort as integers; all other columns sort as text. Column 9 holds only
       // "X" or "-", so integer sorting gives it no numeric order.
       this.DesignList.ListViewItemSorter = new ListViewSort(this.DesignList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() {
-        { 1, ListViewSort.ColumnType.Integer },
-        { 9, ListViewSort.ColumnType.Integer },
-        { 10, ListViewSort.ColumnType.Integer }
+        { 1, ListViewSort.ColumnType.Numeric },
+        { 9, ListViewSort.ColumnType.Numeric },
+        { 10, ListViewSort.ColumnType.Numeric }
       });
       this.Split.Panel2Collapsed = true;
       // With no parent dialog there is nothing to return to, so the Back button and its separator

@@ -61,10 +61,10 @@ namespace cydavia.OpenPortal
 			
 			// Column 1 (ID) and column 3 (field count) sort as integers so that "10" orders after
 			// "9". Any other column sorts as text.
-			FormList.ListViewItemSorter = new ListViewSort(FormList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 1, ListViewSort.ColumnType.Int }, { 3, ListViewSort.ColumnType.Int } });
+			FormList.ListViewItemSorter = new ListViewSort(FormList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 1, ListViewSort.ColumnType.Numeric }, { 3, ListViewSort.ColumnType.Numeric } });
 			// Column 6 is the field length, which sorts as an integer. Columns are numbered from
 			// zero in the order they are added in InitializeComponent.
-			FieldList.ListViewItemSorter = new ListViewSort(FieldList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 6, ListViewSort.ColumnType.Int } });
+			FieldList.ListViewItemSorter = new ListViewSort(FieldList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 6, ListViewSort.ColumnType.Numeric } });
 			
 			Split.Panel2Collapsed = true;
 			

@@ -21,9 +21,9 @@ namespace cydavia.OpenPortal
 			// Name (column 0) sorts as text; ID, Limit and Pages (columns 1 to 3) sort as
 			// integers, so "10" comes after "9".
 			this.SelList.ListViewItemSorter = new ListViewSort( this.SelList, 0, SortOrder.Ascending, new Dictionary<Int32, ListViewSort.ColumnType>() {
-				{ 1, ListViewSort.ColumnType.Int },
-				{ 2, ListViewSort.ColumnType.Int },
-				{ 3, ListViewSort.ColumnType.Int },
+				{ 1, ListViewSort.ColumnType.Numeric },
+				{ 2, ListViewSort.ColumnType.Numeric },
+				{ 3, ListViewSort.ColumnType.Numeric },
 			} );
 
 			// The lower panel stays hidden until a selection is picked and no design was passed

@@ -21,7 +21,7 @@ namespace cydavia.OpenPortal
             UserList.SetGroupCollapse();
             // Sorts on column 1 ascending by default. Column 0 is registered with the INT column
             // type.
-            UserList.ListViewItemSorter = new ListViewSort(this.UserList, 1, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.INT } });
+            UserList.ListViewItemSorter = new ListViewSort(this.UserList, 1, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.Numeric } });
             ReloadData();
         }
 

@@ -22,6 +22,18 @@ namespace cydavia.OpenPortalServer
             // auth
             On("auth:Environment", a => Environment(a["sid"]));
             On("auth:GetCountries", a => db.One("countries"));
+            On("auth:SoftwareUpdate", a =>
+            {
+                var sw = db.Get("software", a["software"]);
+                bool newer = sw != null && sw.AsInt("version") > a.AsInt("version");
+                return a.AsBool("check") ? (object)newer : Zip(sw["folder"]);
+            });
+            On("auth:SoftwareSetup", a =>
+            {
+                var skip = Store.Ids(a["installed"]).Concat(Store.Ids(a["dismiss"]));
+                var sw = db.All("software").FirstOrDefault(x => x.AsBool("setup") && !skip.Contains(x["id"]));
+                return a.AsBool("check") ? (object)(sw?["id"] ?? "") : Zip(sw["folder"]);
+            });
 
             // acl
             On("acl:Users", a => Store.List((a.AsInt("gid") == 0 ? db.All("user") : Members("user", a["gid"])).Select(Public)));
@@ -281,6 +293,18 @@ namespace cydavia.OpenPortalServer
             }
             reply.SetIni("rows", list);
             return reply;
+        }
+
+        /// <summary>A zip of a folder named in the data file, relative to that file.</summary>
+        private byte[] Zip(string folder)
+        {
+            var dir = System.IO.Path.Combine(db.Folder, folder);
+            var ms = new System.IO.MemoryStream();
+            using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+                foreach (var f in System.IO.Directory.GetFiles(dir))
+                    using (var e = zip.CreateEntry(System.IO.Path.GetFileName(f)).Open())
+                        e.Write(System.IO.File.ReadAllBytes(f), 0, (int)new System.IO.FileInfo(f).Length);
+            return ms.ToArray();
         }
 
         private object InstallModule(Ini a)

@@ -15,6 +15,7 @@ namespace cydavia.OpenPortalServer
 
         public Store(string file)
         {
+            Folder = Path.GetDirectoryName(Path.GetFullPath(file));
             Ini current = null;
             foreach (var raw in File.ReadAllLines(file))
             {
@@ -31,6 +32,9 @@ namespace cydavia.OpenPortalServer
                 else if (current != null) foreach (var kv in new Ini(line)) current[kv.Key] = kv.Value;
             }
         }
+
+        /// <summary>The folder of the data file.</summary>
+        public string Folder { get; }
 
         public List<Ini> All(string collection)
         {
