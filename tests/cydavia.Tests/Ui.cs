@@ -46,12 +46,16 @@ namespace cydavia.Tests
                     foreach (var f in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
-                        bool box = f.GetType().Name.Contains("MessageBox");
-                        if (box) Boxes.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
-                        var answer = handler?.Invoke(f);
-                        var button = All(f).OfType<Button>().FirstOrDefault(b => answer != null && b.Text.Replace("&", "") == answer);
-                        if (button != null) button.PerformClick();
-                        else if (box || answer == null) f.Close();
+                        // Answered once the tick is over, so a window it opens is seen by the next tick.
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            bool box = f.GetType().Name.Contains("MessageBox");
+                            if (box) Boxes.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                            var answer = handler?.Invoke(f);
+                            var button = All(f).OfType<Button>().FirstOrDefault(b => answer != null && b.Text.Replace("&", "") == answer);
+                            if (button != null) button.PerformClick();
+                            else if (box || answer == null) f.Close();
+                        }));
                     }
                 };
                 timer.Start();
@@ -77,6 +81,25 @@ namespace cydavia.Tests
             Application.DoEvents();
             return form;
         }
+
+        /// <summary>Lets the UI work for a while, as a user's pause does.</summary>
+        public static void Wait(int ms = 500)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        /// <summary>Shows a plugin in the program's main window.</summary>
+        public static OpenPortal.MainForm Host(OpenPortal.IManagementPlugin plugin)
+        {
+            var main = Shown(new OpenPortal.MainForm(new[] { plugin }));
+            main.Show(plugin);
+            Wait(200);
+            return main;
+        }
+
+        /// <summary>The texts of a list's rows, a column each joined by "|".</summary>
+        public static string[] Rows(ListView list) => list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
 
         /// <summary>Selects the list items with this text in one of their columns.</summary>
         public static void Select(ListView list, params string[] texts)

@@ -1,0 +1,188 @@
+using System.Linq;
+using System.Windows.Forms;
+using cydavia.OpenPortal;
+using cydavia.WebserviceCaller;
+using Xunit;
+
+namespace cydavia.Tests
+{
+    [Collection("server")]
+    public class ManagementTests
+    {
+        public ManagementTests(Server server) { Server.Login(); CachedLists.User = null; CachedLists.Groups = null; CachedLists.Portals = null; }
+
+        private static string Yes(Form f) => "Yes";
+
+        private static Control List(MainForm main, string name) => Ui.Get<Control>(((Control)main.Current).Controls[0], name);
+
+        private static T Click<T>(MainForm main, string button) where T : ToolStripItem
+        {
+            var b = Ui.Get<T>(((Control)main.Current).Controls[0], button);
+            b.PerformClick();
+            Ui.Wait(100);
+            return b;
+        }
+
+        [Fact]
+        public void UsersAreListedAndFiltered()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_User());
+                var list = (ListView)List(main, "UserList");
+                Assert.Contains(Ui.Rows(list), r => r.Contains("anna@example.org"));
+                Ui.Get<ToolStripTextBox>(((Control)main.Current).Controls[0], "iUserFilter").Text = "anna";
+                Ui.Wait(800);
+                Assert.Equal(new[] { "1002|anna@example.org|10002" }, Ui.Rows(list));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void AUserAddedInTheDialogIsListed()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_User());
+                Click<ToolStripButton>(main, "bAddUser");
+                Click<ToolStripButton>(main, "bRefresh");
+                Assert.Contains(Ui.Rows((ListView)List(main, "UserList")), r => r.Contains("carl@example.org|20001"));
+                main.Close();
+            }, f =>
+            {
+                Ui.Get<TextBox>(f, "iNumber").Text = "20001";
+                Ui.Get<TextBox>(f, "iEmail").Text = "carl@example.org";
+                Ui.Get<TextBox>(f, "iPwd").Text = Ui.Get<TextBox>(f, "iPwdB").Text = "secret";
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+        }
+
+        [Fact]
+        public void UsersAreLockedUnlockedAndMadeAdministrators()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_User());
+                var list = (ListView)List(main, "UserList");
+                string Group() => list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "anna@example.org").Group.Header;
+                Ui.Select(list, "anna@example.org");
+                Click<ToolStripMenuItem>(main, "bApplyLock");
+                Assert.Equal("Locked", Group());
+                Ui.Select(list, "anna@example.org");
+                Click<ToolStripMenuItem>(main, "bApplyUnlock");
+                Ui.Select(list, "anna@example.org");
+                Click<ToolStripMenuItem>(main, "bApplyAdmin");
+                Assert.Equal("Administrators", Group());
+                Ui.Select(list, "anna@example.org");
+                Click<ToolStripMenuItem>(main, "bApplyUser");
+                Assert.Equal("User", Group());
+                main.Close();
+            }, Yes);
+        }
+
+        [Fact]
+        public void ADeletedUserIsGoneFromTheList()
+        {
+            var id = WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("account"), "CreateAccount", new Ini { { "sid", Server.Sid }, { "email", "gone@example.org" }, { "locale", "de" } });
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_User());
+                var list = (ListView)List(main, "UserList");
+                Ui.Select(list, "gone@example.org");
+                Click<ToolStripButton>(main, "bDeleteUser");
+                Assert.DoesNotContain(Ui.Rows(list), r => r.Contains("gone@example.org"));
+                main.Close();
+            }, Yes);
+        }
+
+        [Fact]
+        public void GroupsAreAddedFilteredAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Groups());
+                var list = (ListView)List(main, "GroupList");
+                Click<ToolStripButton>(main, "bAddGroup");
+                Assert.Contains("Reviewers", Ui.Rows(list));
+                Ui.Get<ToolStripTextBox>(((Control)main.Current).Controls[0], "iGroupFilter").Text = "review";
+                Ui.Wait(800);
+                Assert.Equal(new[] { "Reviewers" }, Ui.Rows(list));
+                Ui.Select(list, "Reviewers");
+                Click<ToolStripButton>(main, "bDeleteGroup");
+                Assert.Empty(Ui.Rows(list));
+                main.Close();
+            }, f =>
+            {
+                if (f is GroupDialog)
+                {
+                    Ui.Get<TextBox>(f, "iName").Text = "Reviewers";
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                return "Yes";
+            });
+        }
+
+        [Fact]
+        public void PortalsAreAddedWithASelectorAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Portals());
+                var list = (ListView)List(main, "PortalList");
+                Click<ToolStripButton>(main, "bAdd");
+                var row = Ui.Rows(list).Single(r => r.Contains("|Blog|"));
+                var id = row.Split('|')[0];
+                var selectors = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("portal"), "PortalSelectors", new Ini { { "sid", Server.Sid }, { "id", id } });
+                Assert.Equal("blog.example.org", new Ini(selectors.Values.Single())["domain"]);
+                Ui.Select(list, "Blog");
+                Click<ToolStripButton>(main, "bDelete");
+                Assert.DoesNotContain(Ui.Rows(list), r => r.Contains("|Blog|"));
+                main.Close();
+            }, f =>
+            {
+                if (f.GetType().Name == "PortalDialog")
+                {
+                    Ui.Get<TextBox>(f, "iName").Text = "Blog";
+                    Ui.Get<ToolStripButton>(f, "bAdd").PerformClick();
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                if (f.GetType().Name == "PortalSelectorDialog")
+                {
+                    Ui.Get<TextBox>(f, "iPath").Text = "/";
+                    Ui.Get<TextBox>(f, "iDomain").Text = "blog.example.org";
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                return "Yes";
+            });
+        }
+
+        [Fact]
+        public void PortalsAreMadeDefaultDisabledEnabledAndCacheCleared()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Portals());
+                var list = (ListView)List(main, "PortalList");
+                Ui.Select(list, "Shop");
+                Click<ToolStripButton>(main, "bDefault");
+                Assert.Equal("21|Shop|-|X", Ui.Rows(list).Single(r => r.Contains("Shop")).Replace("||", "|-|"));
+                Ui.Select(list, "Shop");
+                Click<ToolStripMenuItem>(main, "bEnable");
+                Assert.StartsWith("21|Shop|X", Ui.Rows(list).Single(r => r.Contains("Shop")));
+                Ui.Select(list, "Shop");
+                Click<ToolStripMenuItem>(main, "bDisable");
+                Ui.Select(list, "Main portal");
+                Click<ToolStripButton>(main, "bDefault");
+                Ui.Select(list, "Main portal");
+                Click<ToolStripButton>(main, "bClearCache");
+                main.Close();
+            }, Yes);
+            CachedLists.Portals = null;
+            Assert.NotEqual("", CachedLists.GetPortal(20)["cachecleared"]);
+        }
+    }
+}
