@@ -49,7 +49,7 @@ namespace cydavia.OpenPortalServer
             On("acl:RemoveUserFromGroup", a => Member(a["gid"], "users", a["uid"], false));
             On("acl:AddGroupToGroup", a => Member(a["tid"], "groups", a["gid"], true));
             On("acl:RemoveGroupFromGroup", a => Member(a["tid"], "groups", a["gid"], false));
-            On("acl:LoadObject", a => db.Get("aclobject", a["oid"]) ?? new Ini());
+            On("acl:LoadObject", a => db.Get("aclobject", a["oid"]) ?? db.Where("aclobject", "object", a["oid"]).FirstOrDefault() ?? new Ini());
             On("acl:ObjectInformation", a => ObjectInformation(a["oid"]));
             On("acl:UpdateAcl", a => Merge(db.Get("aclobject", a["id"]), a.AsIni("acl")));
             On("acl:GetAvailableDocumentation", a => db.All("documentation").Aggregate(new Ini(), (i, d) => { i[d["id"]] = d["id"]; return i; }));

@@ -184,5 +184,29 @@ namespace cydavia.Tests
             CachedLists.Portals = null;
             Assert.NotEqual("", CachedLists.GetPortal(20)["cachecleared"]);
         }
+    
+        [Fact]
+        public void PortalsAreRenamedAndTheirPermissionsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Portals());
+                var list = (ListView)List(main, "PortalList");
+                Ui.Select(list, "Shop");
+                Click<ToolStripButton>(main, "bEdit");
+                Assert.Contains(Ui.Rows(list), r => r.StartsWith("21|Online shop|"));
+                Click<ToolStripButton>(main, "bACL");
+                main.Close();
+            }, f =>
+            {
+                if (f.GetType().Name == "PortalDialog") Ui.Get<TextBox>(f, "iName").Text = "Online shop";
+                else Ui.Get<TextBox>(f, "iAccess").Text = "registered";
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+            var acl = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", new Ini { { "sid", Server.Sid }, { "oid", "`portal`" } });
+            Assert.Equal("registered", acl["access"]);
+            WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("portal"), "UpdatePortal", new Ini { { "sid", Server.Sid }, { "id", "21" }, { "name", "Shop" } });
+        }
     }
 }
