@@ -45,11 +45,10 @@ namespace cydavia.OpenPortal
       // fill available EDP tables
       int SelectIndex = 0;
       foreach (string s in AclDocumentation._Available)
-        {
         this.iDocs.Items.Add(s);
-        if (s == type)
-          SelectIndex = this.iDocs.Items.Count - 1;
-        }
+      // The list is sorted, so the index is looked up once all entries are in.
+      if (type != null && this.iDocs.Items.Contains(type))
+        SelectIndex = this.iDocs.Items.IndexOf(type);
       this.iDocs.SelectedIndex = SelectIndex;
       }
 

@@ -521,7 +521,7 @@ namespace cydavia.OpenPortal
             }
             // The control is wrapped after its size is set and before its location is set. This
             // way the location and name apply to the wrapper that goes into the panel.
-            if (designer) c = new DesignAbleControl(dialog, c);
+            if (designer) c = new DesignAbleControl(dialog, c) { Tag = field };
             if (control.ContainsKey("location")) {
                 string[] location = control["location"].Split(";".ToCharArray());
                 c.Location = new Point(int.Parse(location[0]) + x, int.Parse(location[1]) + y);

@@ -407,10 +407,10 @@ namespace cydavia.OpenPortal {
                 // The edit uses the first selected row even when several are selected.
                 Ini row = TableDesignListView.SelectedItems[0].Tag as Ini;
                 data.Remove("id");
-                data["form"] = AddForm.ToString();
+                data["form"] = EditForm.ToString();
                 data["record"] = row[CurrentData["index"]];
                 Ini values = WebserviceRequest.SendRequestIni(GetURI() + "service/form.php", "LoadData", data);
-                if (form == null || !form.ContainsKey("id")) {
+                if (values == null || values.Count < 1) {
                     MessageBox.Show("The server didn't deliver the edit form information.", "Loading form failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }

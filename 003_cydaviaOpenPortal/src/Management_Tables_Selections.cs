@@ -80,7 +80,7 @@ namespace cydavia.OpenPortal
 				para["portal"] = this.Portal == null? "-1": this.Portal["id"];
 				para["table"] = this.Table["name"];
 
-				IniList list = WebserviceRequest.SendRequestIni( WebserviceRequest.GetServiceUri( "table" ), "TableSelections", para );
+				Ini list = WebserviceRequest.SendRequestIni( WebserviceRequest.GetServiceUri( "table" ), "TableSelections", para );
 
 				foreach( String ini in list.Values )
 					this.Selections.Add( new Ini( ini ) );

@@ -87,6 +87,7 @@ namespace cydavia.OpenPortal {
 			this.Editor.WordWrap = true;
 
 			this.iName.Text = selection["name"];
+			this.iTemp.Checked = selection.AsBool("usetemptable");
 			// An empty table name is shown as the placeholder text. SetButtons treats that text as
 			// no table, which keeps Save disabled.
 			this.lTable.Text = selection["tablename"] == "" ? NoTableText : selection["tablename"];

@@ -116,7 +116,7 @@ namespace cydavia.OpenPortal
 			SetFormName(lEditor, Editor);
 			SetFormName(lViewer, ViewForm);
 
-			if (lTable.Text != "")
+			if (lTable.Text != "" && lTable.Text != "(No table set)")
 			{ LoadTable(); }
 			else
 			{ RebuildColumns(); }
@@ -650,7 +650,7 @@ namespace cydavia.OpenPortal
 			Ini res = WebserviceRequest.SendRequestIni(
 				WebserviceRequest.GetServiceUri("form"), "LoadForm", par);
 
-			using (FormDialog f = new FormDialog(res, Portal, Table, null, res["type"]))
+			using (FormDialog f = new FormDialog(res, Portal, CachedLists.GetTable(lTable.Text), Table, res["type"]))
 			{
 				f.ShowDialog();
 				if (f.Cancelled)

@@ -100,12 +100,12 @@ namespace cydavia.OpenPortalServer
             On("table:TableNames", a => Tables(a).Aggregate(new Ini { AcceptEmpty = true }, (i, t) => { i[t["id"]] = db.Where("design", "table", t["id"]).Count().ToString(); return i; }));
             On("table:TableAclIds", a => Tables(a).Aggregate(new Ini(), (i, t) => { i[t["id"]] = t["object"] + "," + t["aclid"]; return i; }));
             On("table:TableFields", a => db.Where("field", "table", a["table"]).Aggregate(new Ini(), (i, f) => { i[f["field"]] = f.AsString; return i; }));
-            On("table:TableDesigns", a => Store.List(db.Where("design", "table", a["table"])));
-            On("table:LoadDesign", a => db.Get("design", a["id"]) ?? new Ini());
+            On("table:TableDesigns", a => Store.List(db.Where("design", "table", a["table"]).Select(Named)));
+            On("table:LoadDesign", a => Named(db.Get("design", a["id"]) ?? new Ini()));
             On("table:AddDesign", a => db.Add("design", Record(a)).AsInt("id").ToString());
             On("table:UpdateDesign", a => Merge(db.Get("design", a["id"]), Record(a)) ? a["id"] : "");
             On("table:DeleteDesign", a => db.Delete("design", new[] { a["id"] }) > 0);
-            On("table:TableSelections", a => Store.List(db.Where("selection", "table", a["table"])));
+            On("table:TableSelections", a => Store.List(db.Where("selection", "table", a["table"]).Select(Named)));
             On("table:AddSelection", a => db.Add("selection", Record(a)).AsInt("id").ToString());
             On("table:UpdateSelection", a => Merge(db.Get("selection", a["id"]), Record(a)) ? a["id"] : "");
             On("table:DeleteSelection", a => db.Delete("selection", new[] { a["id"] }) > 0);
@@ -174,6 +174,18 @@ namespace cydavia.OpenPortalServer
             env.SetIni("locales", db.All("locale").Aggregate(new Ini(), (i, l) => { i[l["id"]] = l["name"]; return i; }));
             env.SetIni("layouts", db.All("layout").Aggregate(new Ini(), (i, l) => { i.SetIni(l["id"], l); return i; }));
             return env;
+        }
+
+        /// <summary>
+        /// Designs and selections name their table as "tablename" too, as their dialogs read it;
+        /// the design list reads the delete option as "deleteable".
+        /// </summary>
+        private static Ini Named(Ini record)
+        {
+            var r = new Ini(record.AsString);
+            r["tablename"] = r["table"];
+            if (r.ContainsKey("deleteoption")) r["deleteable"] = r["deleteoption"];
+            return r;
         }
 
         private static Ini Public(Ini user)
