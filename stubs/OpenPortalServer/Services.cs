@@ -115,7 +115,7 @@ namespace cydavia.OpenPortalServer
 
             // form
             On("form:Forms", a => Store.List(db.Where("form", "table", a["table"])));
-            On("form:Form", a => new Ini { { "settings", new Ini { ["fields"] = Store.List(db.Where("field", "table", a["table"]).Select(f => new Ini { { "field", f["field"] }, { "caption", f["field"] }, { "control", "text" } })).AsString }.AsString } });
+            On("form:Form", a => new Ini { { "settings", new Ini { ["fields"] = Store.List(db.Where("field", "table", a["table"]).Select(f => new Ini { { "field", f["field"] }, { "label", f["field"] }, { "len", f["len"] } })).AsString }.AsString } });
             On("form:LoadForm", a => db.Get("form", a["id"]) ?? new Ini());
             On("form:AddForm", a => db.Add("form", Record(a)).AsInt("id"));
             On("form:UpdateForm", a => Merge(db.Get("form", a["id"]), Record(a)) ? "1" : "0");

@@ -1,0 +1,152 @@
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using cydavia.OpenPortal;
+using cydavia.WebserviceCaller;
+using Xunit;
+
+namespace cydavia.Tests
+{
+    [Collection("server")]
+    public class TablesTests
+    {
+        public TablesTests(Server server) { Server.Login(); CachedLists.Tables = null; CachedLists.Portals = null; }
+
+        private static Control Active(MainForm main) => ((Control)main.Current).Controls[0];
+
+        private static void Click(MainForm main, string button)
+        {
+            Ui.Get<ToolStripItem>(Active(main), button).PerformClick();
+            Ui.Wait(100);
+        }
+
+        private static ListView List(MainForm main, string name) => Ui.Get<ListView>(Active(main), name);
+
+        /// <summary>Chooses the row with this text in a select dialog.</summary>
+        private static string Choose(Form f, string list, string text)
+        {
+            Ui.Select(Ui.Get<ListView>(f, list), text);
+            Ui.Get<Button>(f, "bChoose").PerformClick();
+            return "";
+        }
+
+        [Fact]
+        public void TablesAreListedGloballyAndForAPortal()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Assert.Equal(new[] { "addresses", "orders" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]).OrderBy(n => n));
+                Click(main, "bSetPortal");
+                Assert.Equal(new[] { "orders" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]));
+                main.Close();
+            }, f => Choose(f, "PortalList", "Shop"));
+        }
+
+        [Fact]
+        public void ADesignIsAddedWithAColumnAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Ui.Select(List(main, "TableList"), "addresses");
+                Click(main, "bDesign");
+                Click(main, "bAdd");
+                var saved = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "TableDesigns", new Ini { { "sid", Server.Sid }, { "table", "addresses" } }).Values.Select(v => new Ini(v)).Single(d => d["name"] == "Compact");
+                Assert.Equal("name", new Ini(saved.AsIni("settings").AsList("columns").Single())["field"]);
+                var list = List(main, "DesignList");
+                Ui.Select(list, "Compact");
+                Click(main, "bDelete");
+                Assert.DoesNotContain(Ui.Rows(list), r => r.StartsWith("Compact|"));
+                main.Close();
+            }, f =>
+            {
+                switch (f.GetType().Name)
+                {
+                    case "TableDesignDialog":
+                        Ui.Get<TextBox>(f, "iName").Text = "Compact";
+                        Ui.Call(f, "bTable_LinkClicked");
+                        Ui.Call(f, "bAddCol_Click");
+                        Ui.Get<Button>(f, "bSave").PerformClick();
+                        return "";
+                    case "SelectTableDialog": return Choose(f, "TableList", "addresses");
+                    case "TableColumnDialog":
+                        Ui.Get<ComboBox>(f, "iField").SelectedItem = "name";
+                        Ui.Get<Button>(f, "bSave").PerformClick();
+                        return "";
+                }
+                return "Yes";
+            });
+        }
+
+        [Fact]
+        public void TableDataIsPagedSearchedAddedEditedAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                var dialog = Ui.Shown(new TableDataDialog(20, 70, 80, true));
+                var browser = dialog.Browser;
+                var list = browser.TableDesignListView;
+                browser.PageLimit = 2;
+                browser.ReloadData();
+                Assert.Equal(2, list.Items.Count);
+                Ui.Get<ToolStripButton>(browser, "bNext").PerformClick();
+                Assert.Equal(1, browser.CurrentPage);
+                Ui.Get<ToolStripTextBox>(browser, "iQuery").Text = "Hamburg";
+                Ui.Get<ToolStripButton>(browser, "bRefresh").PerformClick();
+                Assert.Equal(new[] { "101|Bernd Meier|Hamburg" }, Ui.Rows(list));
+                Ui.Get<ToolStripTextBox>(browser, "iQuery").Text = "Dora";
+                Ui.Get<ToolStripButton>(browser, "bRefresh").PerformClick();
+                Ui.Get<ToolStripButton>(browser, "bAdd").PerformClick();
+                Assert.Equal("Dora Klein|Bonn", Ui.Rows(list).Single().Substring(Ui.Rows(list).Single().IndexOf('|') + 1));
+                Ui.Select(list, "Dora Klein");
+                Ui.Get<ToolStripButton>(browser, "bEdit").PerformClick();
+                Assert.EndsWith("|Dora Klein|Köln", Ui.Rows(list).Single());
+                Ui.Select(list, "Dora Klein");
+                Ui.Get<ToolStripButton>(browser, "bDelete").PerformClick();
+                Assert.Empty(Ui.Rows(list));
+                dialog.Close();
+            }, f =>
+            {
+                if (f is FormDesignDialog)
+                {
+                    var fields = Ui.Get<Panel>(f, "Elements").Controls;
+                    if (fields["name"].Text == "") fields["name"].Text = "Dora Klein";
+                    fields["city"].Text = fields["city"].Text == "" ? "Bonn" : "Köln";
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                return "Yes";
+            });
+        }
+
+        [Fact]
+        public void ModulesAreDisabledEnabledAndUninstalled()
+        {
+            // Installing goes through the file dialog; the module file is sent as the plugin sends it.
+            var ms = new MemoryStream();
+            using (var z = new ZipArchive(ms, ZipArchiveMode.Create, true)) z.CreateEntry("newsletter/module.php");
+            Assert.Equal("newsletter", WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("module"), "InstallModule", new Ini { { "sid", Server.Sid }, { "module", System.Convert.ToBase64String(ms.ToArray()) }, { "isZip", "1" } }));
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Modules());
+                var list = List(main, "ModuleList");
+                string Group(string name) => list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Group.Header;
+                Assert.Equal("Disabled", Group("newsletter"));
+                Ui.Select(list, "newsletter");
+                Click(main, "bEnable");
+                Assert.Equal("Enabled", Group("newsletter"));
+                Ui.Select(list, "newsletter");
+                Click(main, "bDisable");
+                Assert.Equal("Disabled", Group("newsletter"));
+                Ui.Select(list, "newsletter");
+                Click(main, "bUninstall");
+                Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == "newsletter");
+                main.Close();
+            }, Yes);
+        }
+
+        private static string Yes(Form f) => "Yes";
+    }
+}
