@@ -148,5 +148,85 @@ namespace cydavia.Tests
         }
 
         private static string Yes(Form f) => "Yes";
+
+        [Fact]
+        public void ASelectionShowsItsDataAndPermissionsAndIsDeleted()
+        {
+            WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddSelection", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", "Old" } });
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Ui.Select(List(main, "TableList"), "addresses");
+                Click(main, "bSelections");
+                var selections = List(main, "SelList");
+                Ui.Select(selections, "All addresses");
+                var designs = (Management_Tables_Designs)Ui.Get<SplitContainer>(Active(main), "Split").Panel2.Controls[0];
+                Ui.Select(Ui.Get<ListView>(designs, "DesignList"), "Address list");
+                Ui.Get<ToolStripButton>(designs, "bView").PerformClick();
+                var data = Application.OpenForms.OfType<TableDataDialog>().Single();
+                Assert.True(data.Browser.TableDesignListView.Items.Count >= 3);
+                data.Close();
+                Click(main, "bACL");
+                Ui.Select(selections, "Old");
+                Click(main, "bDelete");
+                Assert.DoesNotContain(Ui.Rows(selections), r => r.StartsWith("Old|"));
+                main.Close();
+            }, f =>
+            {
+                if (!(f is PermissionDialog)) return "Yes";
+                Ui.Get<TextBox>(f, "iAccess").Text = "staff";
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+            Assert.Equal("staff", WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", new Ini { { "sid", Server.Sid }, { "oid", "43" } })["access"]);
+        }
+
+        [Fact]
+        public void FormsAreAddedWithAutomaticFieldsFilteredAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Ui.Select(List(main, "TableList"), "addresses");
+                Click(main, "bForms");
+                var list = List(main, "FormList");
+                Assert.Contains(Ui.Rows(list), r => r.Contains("Edit address"));
+                Click(main, "bAddAdd");
+                Ui.Get<ToolStripTextBox>(Active(main), "iFilter").Text = "quick";
+                Ui.Wait(800);
+                Assert.Single(Ui.Rows(list), r => r.Contains("Quick add"));
+                var form = (Ini)list.Items[0].Tag;
+                Assert.Equal(new[] { "city", "id", "name" }, form.AsIni("settings").AsList("fields").Select(f => new Ini(f)["field"]).OrderBy(f => f));
+                Ui.Select(list, "Quick add");
+                Click(main, "bDelete");
+                Assert.Empty(Ui.Rows(list));
+                main.Close();
+            }, f =>
+            {
+                if (!(f is FormDialog)) return "Yes";
+                Ui.Get<TextBox>(f, "iName").Text = "Quick add";
+                Ui.Get<ToolStripButton>(f, "bAuto").PerformClick();
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+        }
+
+        [Fact]
+        public void TableServiceHelperPagesAndSearches()
+        {
+            using (var helper = new TableServiceHelper { Portal = 20, TableDesign = 70, RecordSelection = 80, PageLimit = 2, Order = "id" })
+            {
+                int hits = helper.Load();
+                Assert.True(hits >= 3);
+                Assert.Equal(2, helper.RowCount);
+                Assert.Equal("100", helper.RowObjects[0]["id"]);
+                var second = helper.Load(1, false);
+                Assert.Equal("102", new Ini(second.AsIni("rows").Values[0])["id"]);
+                Assert.Equal(0, helper.LastResponse.AsInt("page"));
+                helper.Query = "Hamburg";
+                Assert.Equal(1, helper.Load(true));
+                Assert.Equal(0, new TableServiceHelper { TableDesign = 70 }.Load());
+            }
+        }
     }
 }

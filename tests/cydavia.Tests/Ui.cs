@@ -75,10 +75,10 @@ namespace cydavia.Tests
         public static T Get<T>(object owner, string name) => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(owner);
 
         /// <summary>Calls an event handler of a form, as a click on a link or menu of it does.</summary>
-        public static void Call(object owner, string method)
+        public static void Call(object owner, string method, params object[] args)
         {
             var m = owner.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-            m.Invoke(owner, new object[m.GetParameters().Length]);
+            m.Invoke(owner, args.Length > 0 ? args : new object[m.GetParameters().Length]);
         }
 
         /// <summary>Shows a form as a user sees it, so that its buttons can be clicked.</summary>
