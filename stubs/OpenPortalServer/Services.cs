@@ -102,11 +102,11 @@ namespace cydavia.OpenPortalServer
             On("table:TableFields", a => db.Where("field", "table", a["table"]).Aggregate(new Ini(), (i, f) => { i[f["field"]] = f.AsString; return i; }));
             On("table:TableDesigns", a => Store.List(db.Where("design", "table", a["table"]).Select(Named)));
             On("table:LoadDesign", a => Named(db.Get("design", a["id"]) ?? new Ini()));
-            On("table:AddDesign", a => db.Add("design", Record(a)).AsInt("id").ToString());
+            On("table:AddDesign", a => db.Add("design", Guarded(Record(a), "design")).AsInt("id").ToString());
             On("table:UpdateDesign", a => Merge(db.Get("design", a["id"]), Record(a)) ? a["id"] : "");
             On("table:DeleteDesign", a => db.Delete("design", new[] { a["id"] }) > 0);
             On("table:TableSelections", a => Store.List(db.Where("selection", "table", a["table"]).Select(Named)));
-            On("table:AddSelection", a => db.Add("selection", Record(a)).AsInt("id").ToString());
+            On("table:AddSelection", a => db.Add("selection", Guarded(Record(a), "selection")).AsInt("id").ToString());
             On("table:UpdateSelection", a => Merge(db.Get("selection", a["id"]), Record(a)) ? a["id"] : "");
             On("table:DeleteSelection", a => db.Delete("selection", new[] { a["id"] }) > 0);
             On("table:LoadData", LoadData);
@@ -117,7 +117,7 @@ namespace cydavia.OpenPortalServer
             On("form:Forms", a => Store.List(db.Where("form", "table", a["table"])));
             On("form:Form", a => new Ini { { "settings", new Ini { ["fields"] = Store.List(db.Where("field", "table", a["table"]).Select(f => new Ini { { "field", f["field"] }, { "label", f["field"] }, { "len", f["len"] } })).AsString }.AsString } });
             On("form:LoadForm", a => db.Get("form", a["id"]) ?? new Ini());
-            On("form:AddForm", a => db.Add("form", Record(a)).AsInt("id"));
+            On("form:AddForm", a => db.Add("form", Guarded(Record(a), "form")).AsInt("id"));
             On("form:UpdateForm", a => Merge(db.Get("form", a["id"]), Record(a)) ? "1" : "0");
             On("form:DeleteForm", a => db.Delete("form", new[] { a["id"] }) > 0);
             On("form:LoadData", a => db.Get("row", a.ContainsKey("record") ? a["record"] : a["id"]) is Ini r && r["_table"] == Form(a)["table"] ? Row(r) : new Ini());
@@ -239,6 +239,14 @@ namespace cydavia.OpenPortalServer
             var r = new Ini { AcceptEmpty = true };
             foreach (var kv in args) if (!Transient.Contains(kv.Key.ToLowerInvariant())) r[kv.Key] = kv.Value;
             return r;
+        }
+
+        /// <summary>A new design, selection or form gets an ACL object of its own.</summary>
+        private Ini Guarded(Ini record, string type)
+        {
+            record["_aclid"] = AclObject(type + " " + record["name"], type);
+            record["_acltype"] = type;
+            return record;
         }
 
         private string AclObject(string name, string type) => db.Add("aclobject", new Ini { { "name", name }, { "type", type }, { "access", "" } })["id"];

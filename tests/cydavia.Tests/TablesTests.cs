@@ -38,10 +38,19 @@ namespace cydavia.Tests
             {
                 var main = Ui.Host(new Management_Tables());
                 Assert.Equal(new[] { "addresses", "orders" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]).OrderBy(n => n));
+                Ui.Select(List(main, "TableList"), "addresses");
+                Click(main, "bACL");
                 Click(main, "bSetPortal");
                 Assert.Equal(new[] { "orders" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]));
                 main.Close();
-            }, f => Choose(f, "PortalList", "Shop"));
+            }, f =>
+            {
+                if (!(f is PermissionDialog)) return Choose(f, "PortalList", "Shop");
+                Ui.Get<TextBox>(f, "iAccess").Text = "members";
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+            Assert.Equal("members", WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", new Ini { { "sid", Server.Sid }, { "oid", "41" } })["access"]);
         }
 
         [Fact]
