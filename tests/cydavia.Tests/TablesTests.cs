@@ -159,6 +159,57 @@ namespace cydavia.Tests
         private static string Yes(Form f) => "Yes";
 
         [Fact]
+        public void TheFormDesignerOpensAFieldOnDoubleClick()
+        {
+            var field = new Ini { { "field", "name" }, { "len", "100" } };
+            field.SetIni("control", new Ini { { "control", "textbox" }, { "size", "100x20" }, { "location", "10;10" } });
+            var form = new Ini { { "id", "90" }, { "type", "Add" } };
+            form.SetIni("settings", new Ini { ["fields"] = new Ini { { "0", field.AsString } }.AsString });
+            string opened = null;
+            Ui.Run(() =>
+            {
+                using (var designer = Ui.Shown(new FormDesignDialog(form, new Ini(), CachedLists.GetTable("addresses"), null, null, true)))
+                {
+                    var control = Ui.Get<Panel>(designer, "Elements").Controls["name"];
+                    Assert.IsType<DesignAbleControl>(control);
+                    Ui.Call(designer, "c_DoubleClick", control, System.EventArgs.Empty);
+                }
+            }, f => { opened = f.GetType().Name; return null; });
+            Assert.Equal("FormFieldDialog", opened);
+        }
+
+        [Fact]
+        public void ADesignGetsANewViewFormThatIsEditedInPlace()
+        {
+            var design = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddDesign", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", "Cards" }, { "settings", "columns=0=field=name" } });
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Ui.Select(List(main, "TableList"), "addresses");
+                Click(main, "bDesign");
+                Ui.Select(List(main, "DesignList"), "Cards");
+                Click(main, "bEdit");
+                main.Close();
+            }, f =>
+            {
+                if (f is FormDialog)
+                {
+                    Assert.Equal("addresses", Ui.Get<Ini>(f, "<Table>k__BackingField")["name"]);
+                    Ui.Get<TextBox>(f, "iName").Text = "Card view";
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                Ui.Call(f, "bCreateViewer_LinkClicked");
+                Ui.Call(f, "bEditViewer_LinkClicked");
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+            var saved = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "LoadDesign", new Ini { { "sid", Server.Sid }, { "id", design } });
+            var form = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("form"), "LoadForm", new Ini { { "sid", Server.Sid }, { "id", saved["viewform"] } });
+            Assert.Equal(("Card view", "View", "addresses"), (form["name"], form["type"], form["table"]));
+        }
+
+        [Fact]
         public void ASelectionShowsItsDataAndPermissionsAndIsDeleted()
         {
             WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddSelection", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", "Old" } });
