@@ -139,6 +139,10 @@ namespace cydavia.OpenPortalServer
             });
             On("form:ValidateData", a => Form(a).Count > 0 && a.AsIni("data").Count > 0);
 
+            // hylafax, at the environment's hylaserver, with its token
+            On("hylafax:JobList", a => Fax(a) ? db.All("faxjob").Aggregate(new Ini(), (i, j) => { i[j["id"]] = j.AsString; return i; }) : null);
+            On("hylafax:DeleteJobs", a => Fax(a) ? db.Delete("faxjob", Store.Ids(a["ids"])) : 0);
+
             // module
             On("module:Modules", a => Store.List(db.All("module")));
             On("module:ModuleSettingsForm", a => db.Get("module", a["module"])?["settingsform"] ?? "");
@@ -264,6 +268,13 @@ namespace cydavia.OpenPortalServer
         }
 
         private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
+
+        /// <summary>Fax calls need the hylatoken of the environment.</summary>
+        private bool Fax(Ini a)
+        {
+            if (a["token"] == "" || a["token"] != db.One("environment")["hylatoken"]) throw new UnauthorizedAccessException("invalid token");
+            return true;
+        }
 
         private Ini Design(string id) => db.Get("design", id) ?? new Ini();
         private Ini Form(Ini a) => db.Get("form", a["form"]) ?? new Ini();
