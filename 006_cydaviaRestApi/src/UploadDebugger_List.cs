@@ -24,7 +24,7 @@ namespace cydavia.RestApi
             DebugList.ListViewItemSorter = new ListViewSort(DebugList, 1, SortOrder.Descending, new Dictionary<int, ListViewSort.ColumnType>()
             {
                 { 0, ListViewSort.ColumnType.Numeric },
-                { 1, ListViewSort.ColumnType.DateTime },
+                { 1, ListViewSort.ColumnType.Date },
                 { 2, ListViewSort.ColumnType.Numeric },
                 { 3, ListViewSort.ColumnType.Numeric },
                 { 4, ListViewSort.ColumnType.String },

@@ -37,11 +37,11 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
-                Assert.Equal(new[] { "addresses", "orders" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]).OrderBy(n => n));
+                Assert.Equal(new[] { "addresses", "orders", "uploads" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]).OrderBy(n => n));
                 Ui.Select(List(main, "TableList"), "addresses");
                 Click(main, "bACL");
                 Click(main, "bSetPortal");
-                Assert.Equal(new[] { "orders" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]));
+                Assert.Equal(new[] { "orders", "uploads" }, Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]).OrderBy(n => n));
                 main.Close();
             }, f =>
             {

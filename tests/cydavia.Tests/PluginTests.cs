@@ -1,0 +1,87 @@
+using System.Linq;
+using System.Windows.Forms;
+using cydavia.OpenPortal;
+using cydavia.WebserviceCaller;
+using Xunit;
+
+namespace cydavia.Tests
+{
+    [Collection("server")]
+    public class PluginTests
+    {
+        public PluginTests(Server server) { Server.Login(); }
+
+        [Fact]
+        public void TableServiceDataLoaderPagesSortsAndSearches()
+        {
+            var loader = new TableServiceDataLoader(WebserviceRequest.Environment.AsInt("uploaddebuggerrsid_uploads"), WebserviceRequest.Environment.AsInt("uploaddebuggertdid_uploads"), null) { Portal = -1, SortColumn = "id", Sorting = SortOrder.Descending };
+            int cleared = 0;
+            loader.LoadedData += (l, records) => { if (records == null) cleared++; };
+            loader.Reload();
+            loader.LoadingTask.Wait();
+            Assert.Equal(new[] { "334", "333" }, loader.LoadedRecords.Select(r => r["id"]));
+            Assert.False(loader.FinishedLoading);
+            Assert.Equal("View upload", WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("form"), "LoadForm", new Ini { { "sid", Server.Sid }, { "id", loader.LastLoaded["viewform"] } })["name"]);
+            while (!loader.FinishedLoading) { loader.LoadMore(); loader.LoadingTask.Wait(); }
+            Assert.Equal(new[] { "334", "333", "332", "331", "330" }, loader.LoadedRecords.Select(r => r["id"]));
+            Assert.True(loader.FinishedAllLoading);
+            loader.Query = "pdf";
+            loader.Sorting = SortOrder.Ascending;
+            loader.Reload();
+            loader.LoadingTask.Wait();
+            loader.Reload();
+            loader.LoadingTask.Wait();
+            loader.LoadMore();
+            loader.LoadingTask.Wait();
+            Assert.Equal(new[] { "332", "333", "334" }, loader.LoadedRecords.Select(r => r["id"]));
+            Assert.True(loader.FinishedLoading);
+            Assert.False(loader.FinishedAllLoading);
+            Assert.Equal(3, cleared);
+        }
+    
+        [Fact]
+        public void UploadsArePagedAsTheyScrollSearchedAndShown()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new cydavia.RestApi.UploadDebugger());
+                var list = Ui.Get<ListView>(((Control)main.Current).Controls[0], "DebugList");
+                Ui.Wait(1500);
+                Assert.Equal(new[] { "334", "333", "332", "331", "330" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Ui.Get<ToolStripTextBox>(((Control)main.Current).Controls[0], "iQuery").Text = "pdf";
+                Ui.Wait(1000);
+                Assert.Equal(new[] { "334", "333", "332" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                main.Close();
+            });
+        }
+    
+        [Fact]
+        public void FaxJobsAreListedFilteredOpenedAndDeleted()
+        {
+            string config = null;
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new cydavia.HylaFax.HylaFaxManager());
+                var active = ((Control)main.Current).Controls[0];
+                var list = Ui.Get<ListView>(active, "JobList");
+                Assert.Equal(new[] { "300", "301" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Ui.Get<ToolStripTextBox>(active, "iQuery").Text = "Muster";
+                Ui.Wait(800);
+                Assert.Equal(new[] { "300" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Ui.Select(list, "300");
+                Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
+                Ui.Get<ToolStripTextBox>(active, "iQuery").Text = "";
+                Ui.Wait(800);
+                Ui.Select(list, "301");
+                Ui.Get<ToolStripButton>(active, "bDelete").PerformClick();
+                Assert.Equal(new[] { "300" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                main.Close();
+            }, f =>
+            {
+                if (f is cydavia.HylaFax.HylaFaxDialog) config = string.Join(";", Ui.Rows(Ui.Get<ListView>(f, "ConfigList")));
+                return f is cydavia.HylaFax.HylaFaxDialog ? null : "Yes";
+            });
+            Assert.Contains("company|Muster GmbH", config);
+        }
+    }
+}
