@@ -638,11 +638,11 @@ namespace cydavia.PdfmailerLicensing
 			// Sub-Lizenzen
 			SubList.ListViewItemSorter = new ListViewSort(SubList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>
 			{
-				{ 0, ListViewSort.ColumnType.Number },
+				{ 0, ListViewSort.ColumnType.Numeric },
 				{ 1, ListViewSort.ColumnType.String },
-				{ 2, ListViewSort.ColumnType.Number },
-				{ 3, ListViewSort.ColumnType.Number },
-				{ 4, ListViewSort.ColumnType.Number },
+				{ 2, ListViewSort.ColumnType.Numeric },
+				{ 3, ListViewSort.ColumnType.Numeric },
+				{ 4, ListViewSort.ColumnType.Numeric },
 				{ 5, ListViewSort.ColumnType.String },
 				{ 6, ListViewSort.ColumnType.String },
 				{ 7, ListViewSort.ColumnType.Date }
@@ -654,7 +654,7 @@ namespace cydavia.PdfmailerLicensing
 			// Benutzer
 			UserList.ListViewItemSorter = new ListViewSort(UserList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>
 			{
-				{ 1, ListViewSort.ColumnType.Number},
+				{ 1, ListViewSort.ColumnType.Numeric},
 				{ 2, ListViewSort.ColumnType.Date},
 				{ 3, ListViewSort.ColumnType.Date},
 				{ 4, ListViewSort.ColumnType.Date}
@@ -663,13 +663,12 @@ namespace cydavia.PdfmailerLicensing
 			// Nutzung
 			UsageList.ListViewItemSorter = new ListViewSort(UsageList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>{{0, ListViewSort.ColumnType.Date}});
 
+			// Startwerte, before the licence sets its own
+			iSign.SelectedIndex = 0;
+
 			// Lizenz
 			License = license;
 			iEnabled.Enabled = !IsNewLicense;
-
-
-			// Startwerte
-			iSign.SelectedIndex = 0;
 
 			if (IsNewLicense)
 			{
@@ -1179,7 +1178,7 @@ namespace cydavia.PdfmailerLicensing
 			if (li["server"] == "" || li["server"] == "0") return;
 
 			if (PdfmailerLicensing._Server != null && PdfmailerLicensing._Server.ContainsKey(li.AsInt("server"))) {
-				iCompany.Text = PdfmailerLicensing._Server[li.AsInt("server")];
+				iCompany.Text = new Ini(PdfmailerLicensing._Server[li.AsInt("server")])["company"];
 			} else {
 				Ini server = new Ini
 					 {
