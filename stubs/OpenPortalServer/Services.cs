@@ -143,6 +143,24 @@ namespace cydavia.OpenPortalServer
             On("hylafax:JobList", a => Fax(a) ? db.All("faxjob").Aggregate(new Ini(), (i, j) => { i[j["id"]] = j.AsString; return i; }) : null);
             On("hylafax:DeleteJobs", a => Fax(a) ? db.Delete("faxjob", Store.Ids(a["ids"])) : 0);
 
+            // PDFMAILER licences: the rows of the licences table, and the brief service
+            On("pdfmailerlicense:LicensePartner", a => db.All("partner").Aggregate(new Ini(), (i, p) => { i[p["id"]] = p["name"]; return i; }));
+            On("pdfmailerlicense:GetLicenseOptions", a => Licenses().FirstOrDefault(l => l["id"] == a["id"])?["options"] ?? "");
+            On("pdfmailerlicense:ExportLicenses", a => System.Text.Encoding.UTF8.GetBytes(string.Join("\r\n", Licenses().Select(l => string.Join(";", l["id"], l["company"], l["email"], l["product"], l["enabled"])))));
+            On("pdfmailerlicense:HadTestLicense", a => Licenses().Any(l => l["email"] == a["email"] && l.AsBool("test")));
+            On("pdfmailerlicense:CreateAccount", a => CreateAccount(a["email"], a["locale"]).AsInt("aid"));
+            On("pdfmailerlicense:InitializePdfmailer", a => db.Where("user", "aid", a["id"]).Any());
+            On("pdfmailerlicense:UpdateContract", a => Contract(a["id"], l => l["contract"] = (l.AsInt("contract") + 1).ToString()));
+            On("pdfmailerlicense:CancelCancellation", a => Contract(a["id"], l => { l["cancelled"] = "0"; l["finalcancelled"] = "0"; }));
+            On("brief:LoadLicensePortals", a => Brief(a) ? db.All("portal").Aggregate(new Ini(), (i, p) => { i[p["id"]] = p["name"]; return i; }) : null);
+            On("brief:LoadLicenseServer", a => Brief(a) ? db.All("licenseserver").Aggregate(new Ini(), (i, s) => { i[s["id"]] = s.AsString.Replace("{base}", baseUri); return i; }) : null);
+            On("brief:LoadLicenseAccounts", a => Brief(a) ? Store.List(db.All("user").Select(u => new Ini { { "id", u["aid"] }, { "email", u["email"] } })) : null);
+            On("brief:LoadLicenseAccount", a => Brief(a) ? (a.AsInt("id") > 0 ? db.Where("user", "aid", a["id"]).Select(u => u["email"]) : db.Where("user", "email", a["email"]).Select(u => u["aid"])).FirstOrDefault() ?? "" : "");
+            On("brief:LoadLicensePortalCompany", a => Brief(a) ? db.Get("portal", a["id"])?["name"] ?? "" : "");
+            On("brief:LoadLicenseServerCompany", a => Brief(a) ? db.Get("licenseserver", a["id"])?["company"] ?? "" : "");
+            On("brief:OwnsPortal", a => Licenses().Any(l => l["email"] == a["email"] && l.AsInt("portal") > 0));
+            On("brief:CheckUstId", a => System.Text.RegularExpressions.Regex.IsMatch(a["ustid"].Replace(" ", ""), "^[A-Z]{2}[0-9A-Z]{8,12}$") ? 0 : 2);
+
             // module
             On("module:Modules", a => Store.List(db.All("module")));
             On("module:ModuleSettingsForm", a => db.Get("module", a["module"])?["settingsform"] ?? "");
@@ -268,6 +286,24 @@ namespace cydavia.OpenPortalServer
         }
 
         private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
+
+        private IEnumerable<Ini> Licenses() => db.Where("row", "_table", "licenses");
+
+        /// <summary>Changes a licence's contract and answers the record ("" id when unknown).</summary>
+        private Ini Contract(string id, Action<Ini> change)
+        {
+            var l = Licenses().FirstOrDefault(x => x["id"] == id);
+            if (l == null) return new Ini { AcceptEmpty = true, ["id"] = "" };
+            change(l);
+            return Row(l);
+        }
+
+        /// <summary>Licence server calls need the licence token of the environment.</summary>
+        private bool Brief(Ini a)
+        {
+            if (a["token"] == "" || a["token"] != db.One("environment")["pdfmailerlicensetoken"]) throw new UnauthorizedAccessException("invalid token");
+            return true;
+        }
 
         /// <summary>Fax calls need the hylatoken of the environment.</summary>
         private bool Fax(Ini a)
