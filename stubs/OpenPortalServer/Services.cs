@@ -287,7 +287,7 @@ namespace cydavia.OpenPortalServer
 
         private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
 
-        private IEnumerable<Ini> Licenses() => db.Where("row", "_table", "licenses");
+        private IEnumerable<Ini> Licenses() => db.Where("row", "_table", "pdfmailer_licenses");
 
         /// <summary>Changes a licence's contract and answers the record ("" id when unknown).</summary>
         private Ini Contract(string id, Action<Ini> change)
