@@ -128,14 +128,14 @@ namespace cydavia.OpenPortalServer
                 var r = a.AsIni("add");
                 Merge(r, a.AsIni("data"));
                 r["_table"] = form["table"];
-                return db.Add("row", r).AsInt("id");
+                return db.Add("row", Company(r)).AsInt("id");
             });
             On("form:UpdateData", a =>
             {
                 var data = a.AsIni("data");
                 var r = db.Get("row", a.ContainsKey("record") ? a["record"] : data["id"]);
                 data.Remove("id");
-                return r != null && r["_table"] == Form(a)["table"] && Merge(r, data);
+                return r != null && r["_table"] == Form(a)["table"] && Merge(r, data) && Company(r) != null;
             });
             On("form:ValidateData", a => Form(a).Count > 0 && a.AsIni("data").Count > 0);
 
@@ -286,6 +286,14 @@ namespace cydavia.OpenPortalServer
         }
 
         private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
+
+        /// <summary>A licence's company is the one its options name for the account.</summary>
+        private static Ini Company(Ini row)
+        {
+            var account = new WindowsIni(row["options"]).GetSection("account");
+            if (account != null && account["company"] != "") row["company"] = account["company"];
+            return row;
+        }
 
         private IEnumerable<Ini> Licenses() => db.Where("row", "_table", "pdfmailer_licenses");
 

@@ -71,5 +71,46 @@ namespace cydavia.Tests
                 return "Löschen";
             });
         }
+    
+        [Fact]
+        public void PortalDataIsParsedFromIniAndFromAnExportAndValidated()
+        {
+            var ini = PortalDataDialog.Parse("country=de\r\nsalutation=Frau\r\ncompanytype=Verein\r\nuri=example.org\r\ntel=030 1");
+            Assert.Equal(("DE", "1", false, "https://example.org"), (ini["country"], ini["salutation"], ini.ContainsKey("companytype"), ini["uri"]));
+            Assert.False(PortalDataDialog.Parse("country=xx").ContainsKey("country"));
+            var export = PortalDataDialog.Parse("Steuerberechnung netto\nName  Muster GmbH  BIC-Swiftcode X\nPLZ / Ort 12345 Berlin Inhaber Y\nTitel Dr. Briefanrede Sehr geehrte Frau Schmidt, Landesart Z\nLand de Ende");
+            Assert.Equal(("Muster GmbH", "12345", "Berlin", "Dr.", "1", "DE"), (export["company"], export["zip"], export["city"], export["title"], export["salutation"], export["country"]));
+            var data = new Ini { { "companytype", "Gesellschaft mbH" }, { "company", "Muster GmbH" }, { "street", "Weg 1" }, { "zip", "12345" }, { "city", "Berlin" }, { "prename", "Anna" }, { "name", "Schmidt" }, { "tel", "030 1" } };
+            Assert.True(PortalDataDialog.Validate(data));
+            data["company"] = null;
+            Assert.False(PortalDataDialog.Validate(data));
+            data["companytype"] = "Natürliche Person";
+            Assert.True(PortalDataDialog.Validate(data));
+            data["tel"] = null;
+            Assert.False(PortalDataDialog.Validate(data));
+        }
+    
+        [Fact]
+        public void AnEditedLicenceIsSavedAndListed()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
+                var active = ((Control)main.Current).Controls[0];
+                var list = Ui.Get<ListView>(active, "LicenseList");
+                Ui.Wait(1000);
+                Ui.Select(list, "500");
+                Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
+                Ui.Wait(1000);
+                Assert.Equal("Muster & Co GmbH", list.Items.Cast<ListViewItem>().Single(i => i.Text == "500").SubItems[1].Text);
+                main.Close();
+            }, f =>
+            {
+                if (!(f is PdfmailerLicenseDialog)) return "Yes";
+                Ui.Get<TextBox>(f, "iCompany").Text = "Muster & Co GmbH";
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+        }
     }
 }
