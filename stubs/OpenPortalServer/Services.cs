@@ -125,7 +125,10 @@ namespace cydavia.OpenPortalServer
             {
                 var form = Form(a);
                 if (form.Count == 0 || a.AsIni("data").Count == 0) return 0;
-                var r = a.AsIni("add");
+                // A new row starts from its table's defaults and the time it was created.
+                var r = (db.Get("table", form["table"]) ?? new Ini()).AsIni("defaults");
+                r["created"] = TimeStamp.ToUnixTimestamp(DateTime.Now).ToString();
+                Merge(r, a.AsIni("add"));
                 Merge(r, a.AsIni("data"));
                 r["_table"] = form["table"];
                 return db.Add("row", Company(r)).AsInt("id");
@@ -150,7 +153,7 @@ namespace cydavia.OpenPortalServer
             On("pdfmailerlicense:HadTestLicense", a => Licenses().Any(l => l["email"] == a["email"] && l.AsBool("test")));
             On("pdfmailerlicense:CreateAccount", a => CreateAccount(a["email"], a["locale"]).AsInt("aid"));
             On("pdfmailerlicense:InitializePdfmailer", a => db.Where("user", "aid", a["id"]).Any());
-            On("pdfmailerlicense:UpdateContract", a => Contract(a["id"], l => l["contract"] = (l.AsInt("contract") + 1).ToString()));
+            On("pdfmailerlicense:UpdateContract", a => Contract(a["id"], l => { }));
             On("pdfmailerlicense:CancelCancellation", a => Contract(a["id"], l => { l["cancelled"] = "0"; l["finalcancelled"] = "0"; }));
             On("brief:LoadLicensePortals", a => Brief(a) ? db.All("portal").Aggregate(new Ini(), (i, p) => { i[p["id"]] = p["name"]; return i; }) : null);
             On("brief:LoadLicenseServer", a => Brief(a) ? db.All("licenseserver").Aggregate(new Ini(), (i, s) => { i[s["id"]] = s.AsString.Replace("{base}", baseUri); return i; }) : null);
@@ -346,7 +349,8 @@ namespace cydavia.OpenPortalServer
             bool descending = a.ContainsKey("orderdirection") ? a["orderdirection"] == "1" : selection["orderdirection"].ToUpperInvariant() == "DESC";
             Func<Ini, object> key = r => double.TryParse(r[order], out double d) ? (object)d.ToString("000000000000000.####") : r[order];
             rows = (descending ? rows.OrderByDescending(key) : rows.OrderBy(key)).ToList();
-            int limit = a.AsInt("pagelimit") > 0 ? a.AsInt("pagelimit") : selection.AsInt("pagelimit") > 0 ? selection.AsInt("pagelimit") : Math.Max(rows.Count, 1);
+            // Page -1 asks for all rows at once.
+            int limit = a.AsInt("page") < 0 ? Math.Max(rows.Count, 1) : a.AsInt("pagelimit") > 0 ? a.AsInt("pagelimit") : selection.AsInt("pagelimit") > 0 ? selection.AsInt("pagelimit") : Math.Max(rows.Count, 1);
             int pages = (rows.Count + limit - 1) / limit;
             int page = Math.Max(0, Math.Min(a.AsInt("page"), Math.Max(pages - 1, 0)));
             var reply = new Ini();

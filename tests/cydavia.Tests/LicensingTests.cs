@@ -112,5 +112,67 @@ namespace cydavia.Tests
                 return "";
             });
         }
+    
+        [Fact]
+        public void ALicenceShowsItsSubLicencesUsersAndUsageAndIsInitialised()
+        {
+            string[] subs = null, users = null;
+            int usage = -1;
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
+                var active = ((Control)main.Current).Controls[0];
+                Ui.Wait(1000);
+                Ui.Select(Ui.Get<ListView>(active, "LicenseList"), "500");
+                Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (!(f is PdfmailerLicenseDialog)) return "Yes";
+                subs = Ui.Rows(Ui.Get<ListView>(f, "SubList"));
+                users = Ui.Rows(Ui.Get<ListView>(f, "UserList"));
+                usage = Ui.Get<ListView>(f, "UsageList").Items.Count;
+                Ui.Call(f, "BInit_Click");
+                Ui.Call(f, "BRefreshContract_Click");
+                return null;
+            });
+            Assert.Contains(subs, r => r.StartsWith("510|"));
+            Assert.Contains(users, r => r.Contains("anna@example.org"));
+            Assert.Equal(1, usage);
+            Assert.Contains(Ui.Boxes, b => b.StartsWith("Initialisiert:"));
+            Assert.Contains(Ui.Boxes, b => b.StartsWith("Lizenz aktualisiert:"));
+        }
+    
+        [Fact]
+        public void ANewLicenceForAChosenAccountIsSavedAndListed()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
+                var active = ((Control)main.Current).Controls[0];
+                var list = Ui.Get<ListView>(active, "LicenseList");
+                Ui.Wait(1000);
+                Ui.Get<ToolStripButton>(active, "bAdd").PerformClick();
+                Ui.Wait(1000);
+                var row = Ui.Rows(list).Single(r => r.Contains("|Neu & Co|")).Split('|');
+                Assert.Equal(("cydavia PDFMAILER 2", "X"), (row[2], row[4]));
+                main.Close();
+            }, f =>
+            {
+                if (f is ChooseDialog)
+                {
+                    Ui.Select(Ui.Get<ListView>(f, "ItemList"), "bernd@example.org (#1003)");
+                    Ui.Get<Button>(f, "bChoose").PerformClick();
+                    return "";
+                }
+                if (!(f is PdfmailerLicenseDialog)) return "Yes";
+                Ui.Call(f, "BChooseAccount_LinkClicked");
+                Ui.Get<TextBox>(f, "iCompany").Text = "Neu & Co";
+                var product = Ui.Get<ComboBox>(f, "iProduct");
+                product.SelectedItem = product.Items.Cast<PdfmailerProduct>().Single(p => p.Name == "Professional");
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+        }
     }
 }
