@@ -290,11 +290,15 @@ namespace cydavia.OpenPortalServer
 
         private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
 
-        /// <summary>A licence's company is the one its options name for the account.</summary>
+        /// <summary>
+        /// A licence's company is the one its options name for the account; a contract given a
+        /// final date counts as cancelled from now on.
+        /// </summary>
         private static Ini Company(Ini row)
         {
             var account = new WindowsIni(row["options"]).GetSection("account");
             if (account != null && account["company"] != "") row["company"] = account["company"];
+            if (row.AsInt("finalcancelled") > 0 && row["cancelled"] == "0") row["cancelled"] = TimeStamp.ToUnixTimestamp(DateTime.Now).ToString();
             return row;
         }
 

@@ -174,5 +174,87 @@ namespace cydavia.Tests
                 return "";
             });
         }
+    
+        /// <summary>Opens licence 500 from the list and hands its dialog to the action.</summary>
+        private static void WithLicence(System.Action<Form> action, System.Func<Form, string> others)
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
+                var active = ((Control)main.Current).Controls[0];
+                Ui.Wait(1000);
+                Ui.Select(Ui.Get<ListView>(active, "LicenseList"), "500");
+                Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (f is PdfmailerLicenseDialog d && d.MainLicense == null) { action(f); return null; }
+                return others(f);
+            });
+        }
+
+        [Fact]
+        public void SubLicencesAreAddedAndDeleted()
+        {
+            string[] added = null, deleted = null;
+            WithLicence(f =>
+            {
+                var subs = Ui.Get<ListView>(f, "SubList");
+                Ui.Get<TabControl>(f, "Tabs").SelectedTab = (TabPage)subs.Parent;
+                Ui.Call(f, "BAdd_Click");
+                added = Ui.Rows(subs);
+                Ui.Select(subs, added.Select(r => r.Split('|')[0]).Max());
+                Ui.Call(f, "BDelete_Click");
+                deleted = Ui.Rows(subs);
+            }, f =>
+            {
+                if (f is PdfmailerLicenseDialog)
+                {
+                    Ui.Get<TextBox>(f, "iCompany").Text = "Filiale Süd";
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                if (!(f is ConfirmDeleteLicense)) return "Yes";
+                Ui.All(f).OfType<TextBox>().Single().Text = "Lizenz löschen";
+                return "Löschen";
+            });
+            Assert.Equal(2, added.Length);
+            Assert.Equal(new[] { "510" }, deleted.Select(r => r.Split('|')[0]));
+        }
+
+        [Fact]
+        public void AContractIsCancelledAndTheCancellationWithdrawn()
+        {
+            string cancelled = null, withdrawn = null;
+            WithLicence(f =>
+            {
+                Ui.Get<CheckBox>(f, "iCancelContract").Checked = true;
+                Ui.Call(f, "BCancelContract_Click");
+                cancelled = ((PdfmailerLicenseDialog)f).License["cancelled"];
+                Ui.Call(f, "BCancelCancel_Click");
+                withdrawn = ((PdfmailerLicenseDialog)f).License["cancelled"];
+            }, f => "Yes");
+            Assert.NotEqual("0", cancelled);
+            Assert.Equal("0", withdrawn);
+        }
+    
+        [Fact]
+        public void AUserOfALicenceIsDeleted()
+        {
+            WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("form"), "AddData", new Ini { { "sid", Server.Sid }, { "portal", "-1" }, { "form", "432" }, { "data", new Ini { { "license", "500" }, { "email", "gast@example.org" }, { "eps", "1764200000" }, { "lastused", "0" }, { "expires", "0" } }.AsString } });
+            string[] before = null, after = null;
+            WithLicence(f =>
+            {
+                var users = Ui.Get<ListView>(f, "UserList");
+                Ui.Get<TabControl>(f, "Tabs").SelectedTab = (TabPage)users.Parent;
+                before = Ui.Rows(users);
+                Ui.Select(users, "gast@example.org");
+                Ui.Call(f, "BDeleteUser_Click");
+                after = Ui.Rows(users);
+            }, f => "Yes");
+            Assert.Contains(before, r => r.Contains("gast@example.org"));
+            Assert.DoesNotContain(after, r => r.Contains("gast@example.org"));
+            Assert.Contains(after, r => r.Contains("anna@example.org"));
+        }
     }
 }
