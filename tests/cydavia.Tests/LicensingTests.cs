@@ -256,5 +256,31 @@ namespace cydavia.Tests
             Assert.DoesNotContain(after, r => r.Contains("gast@example.org"));
             Assert.Contains(after, r => r.Contains("anna@example.org"));
         }
+    
+        [Fact]
+        public void EditedOptionsAndProductPresetsReachTheControls()
+        {
+            decimal count = 0, teamsCount = 0, teamsServers = 0;
+            string options = null;
+            WithLicence(f =>
+            {
+                Ui.Call(f, "BEditOptions_LinkClicked");
+                count = Ui.Get<NumericUpDown>(f, "iCount").Value;
+                options = (string)f.GetType().GetProperty("NewLicenseOptions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                var product = Ui.Get<ComboBox>(f, "iProduct");
+                product.SelectedItem = product.Items.Cast<PdfmailerProduct>().Single(p => p.ID == (int)PdfmailerProducts.Teams);
+                teamsCount = Ui.Get<NumericUpDown>(f, "iCount").Value;
+                teamsServers = Ui.Get<NumericUpDown>(f, "iServerOption").Value;
+            }, f =>
+            {
+                if (!(f is PdfmailerLicenseOptionsDialog)) return "Yes";
+                var text = Ui.All(f).OfType<TextBox>().Single();
+                text.Text = text.Text.Replace("licenseeCount=5", "licenseeCount=7");
+                return "Speichern";
+            });
+            Assert.Equal(7, count);
+            Assert.Contains("licenseeCount=7", options);
+            Assert.Equal((5m, 255m), (teamsCount, teamsServers));
+        }
     }
 }
