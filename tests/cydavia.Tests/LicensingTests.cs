@@ -282,5 +282,28 @@ namespace cydavia.Tests
             Assert.Contains("licenseeCount=7", options);
             Assert.Equal((5m, 255m), (teamsCount, teamsServers));
         }
+    
+        [Fact]
+        public void ANewLicenceForANewEmailCreatesItsAccount()
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
+                Ui.Wait(1000);
+                Ui.Get<ToolStripButton>(((Control)main.Current).Controls[0], "bAdd").PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (!(f is PdfmailerLicenseDialog)) return "Yes";
+                Ui.Get<TextBox>(f, "iAccount").Text = "neu@example.org";
+                Ui.Get<TextBox>(f, "iCompany").Text = "Neukunde";
+                var product = Ui.Get<ComboBox>(f, "iProduct");
+                product.SelectedItem = product.Items.Cast<PdfmailerProduct>().Single(p => p.Name == "Free");
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+            var account = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("brief"), "LoadLicenseAccount", new Ini { { "token", WebserviceRequest.Environment["pdfmailerlicensetoken"] }, { "email", "neu@example.org" } });
+            Assert.True(int.Parse(account) > 0, string.Join(" / ", Ui.Boxes));
+        }
     }
 }
