@@ -22,11 +22,11 @@ namespace cydavia.Briefportal
       Server = new Dictionary<int, Ini>();
       UsedNames = new List<string>();
       InitializeComponent();
-      // Columns 0 (ID) and 4/5 (created, updated) sort as number and date, everything else as
+      // Columns 0 (ID) and 5/6 (created, updated) sort as number and date, everything else as
       // text; the list starts sorted by column 1, the name. Column indexes must follow the order
       // in which RebuildServerList adds subitems.
       ServerList.ListViewItemSorter = new ListViewSort(ServerList, 1, SortOrder.Ascending,
-        new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.AsNumber }, { 4, ListViewSort.ColumnType.AsDate }, { 5, ListViewSort.ColumnType.AsDate } });
+        new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.Numeric }, { 5, ListViewSort.ColumnType.Date }, { 6, ListViewSort.ColumnType.Date } });
 
       try
         {
@@ -67,7 +67,7 @@ namespace cydavia.Briefportal
             {
             continue;
             }
-          pwdlist[api] = CryptTool.DecryptPassword(WebserviceRequest.AccountMeta[api + "pwd"], Cert, true);
+          pwdlist[api + "pwd"] = CryptTool.DecryptPassword(WebserviceRequest.AccountMeta[api + "pwd"], Cert, true);
           }
         if (pwdlist.Count < 1)
           {
