@@ -32,8 +32,8 @@ namespace cydavia.Briefportal {
 			if(user<1)user=WebserviceRequest.AccountId;
 			if(cert==null)cert=WebserviceRequest.AccountMeta["pubkey"];
 			var config=server.AsIni("config");
-			using(var oCert=new X509Certificate2()){
-				oCert.Import(Convert.FromBase64String(cert));
+			// Built from the bytes, not imported later: Mono's certificates can't be changed.
+			using(var oCert=new X509Certificate2(Convert.FromBase64String(cert))){
 				// The cast throws unless the certificate carries an RSA key.
 				var RSA=(RSACryptoServiceProvider)oCert.PublicKey.Key;
 				// The value is stored under "user" + id + suffix, so user 7 with "apipwd" gives
@@ -87,8 +87,7 @@ namespace cydavia.Briefportal {
 				var thumbprint=WebserviceRequest.AccountMeta["pubkey"];
 				if(string.IsNullOrEmpty(thumbprint))return null;
 				store=new X509Store(StoreName.My);
-				var cert=new X509Certificate2();
-				cert.Import(Convert.FromBase64String(thumbprint));
+				var cert=new X509Certificate2(Convert.FromBase64String(thumbprint));
 				store.Open(OpenFlags.ReadOnly);
 				var certEnum=store.Certificates.GetEnumerator();
 				while(certEnum.MoveNext()){

@@ -164,6 +164,55 @@ namespace cydavia.OpenPortalServer
             On("brief:OwnsPortal", a => Licenses().Any(l => l["email"] == a["email"] && l.AsInt("portal") > 0));
             On("brief:CheckUstId", a => System.Text.RegularExpressions.Regex.IsMatch(a["ustid"].Replace(" ", ""), "^[A-Z]{2}[0-9A-Z]{8,12}$") ? 0 : 2);
 
+            // portal servers: passwords are kept encrypted for the account's certificate
+            On("portalserver:Server", a => Store.List(db.All("server")));
+            On("portalserver:UsedNames", a => string.Join("\n", db.All("server").Select(s => s["name"])));
+            On("portalserver:AddServer", a =>
+            {
+                var s = a.AsIni("data");
+                s["status"] = "1"; s["installing"] = "1"; s["configuring"] = "0"; s["updating"] = "0"; s["discusage"] = "0";
+                s["created"] = TimeStamp.ToUnixTimestamp(DateTime.Now).ToString(); s["updated"] = "0";
+                db.Add("server", s);
+                Passwords(s, a, a["sid"]);
+                return s["id"];
+            });
+            On("portalserver:UpdateServer", a =>
+            {
+                var s = db.Get("server", a["id"]);
+                if (s == null) return "0";
+                var config = s.AsIni("config");
+                Merge(config, a.AsIni("data").AsIni("config"));
+                var data = a.AsIni("data");
+                data.Remove("config");
+                Merge(s, data);
+                s.SetIni("config", config);
+                return "1";
+            });
+            On("portalserver:DeleteServer", a => db.Delete("server", new[] { a["id"] }) > 0);
+            On("portalserver:ResetServer", a => Set(db.Get("server", a["id"]), "installing", "1"));
+            On("portalserver:UpdateServerBase", a => Set(db.Get("server", a["id"]), "updating", a["type"]));
+            On("portalserver:UpdateServerStatus", a => Set(db.Get("server", a["id"]), "updated", TimeStamp.ToUnixTimestamp(DateTime.Now).ToString()));
+            On("portalserver:RefreshPasswords", a =>
+            {
+                // The API passwords move from the account into each server's config.
+                var user = db.Get("user", db.Get("session", a["sid"])?["user"]);
+                var pwds = new WindowsIni(a["apipwd"]);
+                foreach (var s in db.All("server")) Passwords(s, new Ini { { "apipwd", pwds[s.AsIni("config")["api"] + "pwd"] } }, a["sid"]);
+                var meta = user.AsIni("meta");
+                foreach (var key in meta.Keys.Where(k => k.EndsWith("pwd"))) meta.Remove(key);
+                user.SetIni("meta", meta);
+                return true;
+            });
+            On("portalserver:CheckDnsConfig", a =>
+            {
+                try { return System.Net.Dns.GetHostAddresses(a["domain"]).Any(i => i.ToString() == a["ip"]) ? "" : "The domain does not point at " + a["ip"] + "."; }
+                catch (Exception ex) { return ex.Message; }
+            });
+            On("portalserver:ServerUri", a => "https://" + db.Get("server", a["id"])?.AsIni("config")["domain"] + "/");
+            On("portalserver:FinalServerUri", a => "https://" + db.Get("server", a["id"])?.AsIni("config")["domain"] + "/");
+            On("portalserver:ServerMaintenanceUri", a => "https://" + db.Get("server", a["id"])?.AsIni("config")["domain"] + "/maintenance/");
+            On("portalserver:CreateServerSupportSessionId", a => db.Add("session", new Ini { { "user", db.Get("session", a["sid"])?["user"] }, { "server", a["id"] } })["id"]);
+
             // module
             On("module:Modules", a => Store.List(db.All("module")));
             On("module:ModuleSettingsForm", a => db.Get("module", a["module"])?["settingsform"] ?? "");
@@ -311,6 +360,22 @@ namespace cydavia.OpenPortalServer
             if (l == null) return new Ini { AcceptEmpty = true, ["id"] = "" };
             change(l);
             return Row(l);
+        }
+
+        /// <summary>
+        /// Stores a server's root and API passwords encrypted for the session account's certificate,
+        /// as "user&lt;account&gt;pwd" and "user&lt;account&gt;apipwd" in its config.
+        /// </summary>
+        private void Passwords(Ini server, Ini args, string sid)
+        {
+            var user = db.Get("user", db.Get("session", sid)?["user"]);
+            var config = server.AsIni("config");
+            config.Remove("pwd");
+            using (var cert = new System.Security.Cryptography.X509Certificates.X509Certificate2(Convert.FromBase64String(user.AsIni("meta")["pubkey"])))
+            using (var rsa = (System.Security.Cryptography.RSACryptoServiceProvider)cert.PublicKey.Key)
+                foreach (var kind in new[] { "pwd", "apipwd" })
+                    if (args[kind] != "") config["user" + user["aid"] + kind] = Convert.ToBase64String(rsa.Encrypt(System.Text.Encoding.UTF8.GetBytes(args[kind]), true));
+            server.SetIni("config", config);
         }
 
         /// <summary>Licence server calls need the licence token of the environment.</summary>
