@@ -189,7 +189,14 @@ namespace cydavia.OpenPortalServer
                 return "1";
             });
             On("portalserver:DeleteServer", a => db.Delete("server", new[] { a["id"] }) > 0);
-            On("portalserver:ResetServer", a => Set(db.Get("server", a["id"]), "installing", "1"));
+            On("portalserver:ResetServer", a =>
+            {
+                // A reset installs the server anew, with the root password it was given.
+                var s = db.Get("server", a["id"]);
+                if (s == null) return false;
+                Passwords(s, a, a["sid"]);
+                return Set(s, "installing", "1");
+            });
             On("portalserver:UpdateServerBase", a => Set(db.Get("server", a["id"]), "updating", a["type"]));
             On("portalserver:UpdateServerStatus", a => Set(db.Get("server", a["id"]), "updated", TimeStamp.ToUnixTimestamp(DateTime.Now).ToString()));
             On("portalserver:RefreshPasswords", a =>
