@@ -215,9 +215,10 @@ namespace cydavia.OpenPortalServer
                 try { return System.Net.Dns.GetHostAddresses(a["domain"]).Any(i => i.ToString() == a["ip"]) ? "" : "The domain does not point at " + a["ip"] + "."; }
                 catch (Exception ex) { return ex.Message; }
             });
-            On("portalserver:ServerUri", a => "https://" + db.Get("server", a["id"])?.AsIni("config")["domain"] + "/");
-            On("portalserver:FinalServerUri", a => "https://" + db.Get("server", a["id"])?.AsIni("config")["domain"] + "/");
-            On("portalserver:ServerMaintenanceUri", a => "https://" + db.Get("server", a["id"])?.AsIni("config")["domain"] + "/maintenance/");
+            // This stand-in plays every portal server too, so their addresses are its own.
+            On("portalserver:ServerUri", a => db.Get("server", a["id"]) == null ? "" : baseUri);
+            On("portalserver:FinalServerUri", a => db.Get("server", a["id"]) == null ? "" : baseUri);
+            On("portalserver:ServerMaintenanceUri", a => db.Get("server", a["id"]) == null ? "" : baseUri + "maintenance/");
             On("portalserver:CreateServerSupportSessionId", a => db.Add("session", new Ini { { "user", db.Get("session", a["sid"])?["user"] }, { "server", a["id"] } })["id"]);
 
             // module
