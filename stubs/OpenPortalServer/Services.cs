@@ -451,13 +451,18 @@ namespace cydavia.OpenPortalServer
             return reply;
         }
 
-        /// <summary>A zip of a folder named in the data file, relative to that file.</summary>
+        /// <summary>
+        /// A zip of a folder named in the data file, relative to that file, with the update.exe
+        /// built beside this stand-in unless the folder brings its own.
+        /// </summary>
         private byte[] Zip(string folder)
         {
             var dir = System.IO.Path.Combine(db.Folder, folder);
+            var files = System.IO.Directory.GetFiles(dir).ToList();
+            if (!files.Any(f => System.IO.Path.GetFileName(f) == "update.exe")) files.Add(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update.exe"));
             var ms = new System.IO.MemoryStream();
             using (var zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
-                foreach (var f in System.IO.Directory.GetFiles(dir))
+                foreach (var f in files)
                     using (var e = zip.CreateEntry(System.IO.Path.GetFileName(f)).Open())
                         e.Write(System.IO.File.ReadAllBytes(f), 0, (int)new System.IO.FileInfo(f).Length);
             return ms.ToArray();

@@ -9,7 +9,7 @@ namespace cydavia.Tests
     [Collection("server")]
     public class BriefportalTests
     {
-        public BriefportalTests(Server server) { Server.Login(); }
+        public BriefportalTests(Server server) { server.Login(); }
 
         private static Ini Stored(string id) => WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("portalserver"), "Server", new Ini { { "sid", Server.Sid } }).Values.Select(v => new Ini(v)).SingleOrDefault(s => s["id"] == id);
 

@@ -9,7 +9,7 @@ namespace cydavia.Tests
     [Collection("server")]
     public class LicensingTests
     {
-        public LicensingTests(Server server) { Server.Login(); }
+        public LicensingTests(Server server) { server.Login(); }
 
         private static string[] Ids(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
 

@@ -9,7 +9,7 @@ namespace cydavia.Tests
     [Collection("server")]
     public class ManagementTests
     {
-        public ManagementTests(Server server) { Server.Login(); CachedLists.User = null; CachedLists.Groups = null; CachedLists.Portals = null; }
+        public ManagementTests(Server server) { server.Login(); CachedLists.User = null; CachedLists.Groups = null; CachedLists.Portals = null; }
 
         private static string Yes(Form f) => "Yes";
 

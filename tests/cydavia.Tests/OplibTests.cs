@@ -9,7 +9,7 @@ namespace cydavia.Tests
     [Collection("server")]
     public class OplibTests
     {
-        public OplibTests(Server server) { Server.Login(); }
+        public OplibTests(Server server) { server.Login(); }
 
         [Fact]
         public void CachedListsLoadUsersGroupsPortalsAndTablesFromTheServer()

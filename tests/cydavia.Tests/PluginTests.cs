@@ -9,7 +9,7 @@ namespace cydavia.Tests
     [Collection("server")]
     public class PluginTests
     {
-        public PluginTests(Server server) { Server.Login(); }
+        public PluginTests(Server server) { server.Login(); }
 
         [Fact]
         public void TableServiceDataLoaderPagesSortsAndSearches()

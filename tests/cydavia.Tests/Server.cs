@@ -16,22 +16,27 @@ namespace cydavia.Tests
     {
         public const string Sid = "4dm1n5e55i0n";
         private readonly Process process;
+        private readonly string baseUri;
 
-        public Server()
+        public Server() : this(null) { }
+
+        /// <summary>Starts the stand-in with the seed, or with the given data file.</summary>
+        internal Server(string dataFile)
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Ui.Root, "bin", "OpenPortalServer.exe") + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Ui.Root, "bin", "OpenPortalServer.exe") + "\" " + port + (dataFile == null ? "" : " \"" + dataFile + "\"")) { UseShellExecute = false, RedirectStandardOutput = true });
             process.StandardOutput.ReadLine();
-            WebserviceRequest.BaseURI = "http://127.0.0.1:" + port + "/";
+            baseUri = "http://127.0.0.1:" + port + "/";
             Login();
         }
 
         /// <summary>Logs in with the admin session, as the program does at its start.</summary>
-        public static void Login()
+        public void Login()
         {
+            WebserviceRequest.BaseURI = baseUri;
             WebserviceRequest.SessionId = Sid;
             WebserviceRequest.Environment = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("auth"), "Environment", new Ini { { "sid", Sid } });
         }

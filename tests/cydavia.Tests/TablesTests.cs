@@ -11,7 +11,7 @@ namespace cydavia.Tests
     [Collection("server")]
     public class TablesTests
     {
-        public TablesTests(Server server) { Server.Login(); CachedLists.Tables = null; CachedLists.Portals = null; }
+        public TablesTests(Server server) { server.Login(); CachedLists.Tables = null; CachedLists.Portals = null; }
 
         private static Control Active(MainForm main) => ((Control)main.Current).Controls[0];
 

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using cydavia.OpenPortal;
 using Xunit;
 
 namespace cydavia.Tests
@@ -47,6 +49,50 @@ namespace cydavia.Tests
             }
             }
             Directory.Delete(tmp, true);
+        }
+    
+        /// <summary>A stand-in that offers version 5 of "tool" and the plug-ins "plugin-a" and "plugin-b".</summary>
+        private static Server Offering(string dir)
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "files"));
+            File.WriteAllText(Path.Combine(dir, "files", "new.txt"), "new");
+            File.WriteAllText(Path.Combine(dir, "data.ini"), "[session 4dm1n5e55i0n]\nuser=1\n[user 1]\naid=1001\nadmin=1\n[software tool]\nversion=5\nfolder=files\n[software plugin-a]\nsetup=1\nfolder=files\n[software plugin-b]\nsetup=1\nfolder=files\n");
+            return new Server(Path.Combine(dir, "data.ini"));
+        }
+
+        [Fact]
+        public void SoftwareUpdateSaysNoUpdateOrStartsUpdateExe()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            using (Offering(dir))
+            {
+                Config.Current["noadmin"] = "1";
+                Assert.Null(Ui.Run(() => Tools.SoftwareUpdate("tool", 5)));
+                Assert.Equal(true, Ui.Run(() => Tools.SoftwareUpdate("tool", 4)));
+                // The update.exe started waits for this process: it is ended here, as the test runner must not be replaced.
+                string me = " --process " + Process.GetCurrentProcess().Id + " ";
+                var started = Directory.GetDirectories("/proc").Select(p => { try { return Tuple.Create(p, File.ReadAllText(Path.Combine(p, "cmdline")).Replace('\0', ' ')); } catch { return null; } })
+                    .Where(t => t != null && t.Item2.Contains("update.exe") && t.Item2.Contains(me)).ToList();
+                Assert.NotEmpty(started);
+                foreach (var p in started) Process.GetProcessById(int.Parse(Path.GetFileName(p.Item1))).Kill();
+                var folder = Path.GetDirectoryName(started[0].Item2.Split(' ').First(a => a.EndsWith("update.exe")));
+                Assert.Equal("new", File.ReadAllText(Path.Combine(folder, "new.txt")));
+            }
+        }
+
+        [Fact]
+        public void SoftwareSetupOffersNoPluginTheUserDeclined()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            using (Offering(dir))
+            {
+                Config.Current.SetIni("setup", null);
+                Assert.Null(Ui.Run(() => Tools.SoftwareSetup(), f => "No"));
+                Assert.Equal(2, Ui.Boxes.Count);
+                Assert.Equal("plugin-a,plugin-b", Config.Current.GetSection("setup")["dismiss"]);
+                Assert.Null(Ui.Run(() => Tools.SoftwareSetup(), f => "No"));
+                Assert.Empty(Ui.Boxes);
+            }
         }
     }
 }
