@@ -44,6 +44,8 @@ namespace cydavia.Tests
                 var main = Ui.Host(new Management_Server());
                 var active = ((Control)main.Current).Controls[0];
                 var list = Ui.Get<ListView>(active, "ServerList");
+                // The API passwords of the account have moved into the servers at the start.
+                Assert.False(WebserviceRequest.AccountMeta.ContainsKey("hetznerpwd"));
                 Assert.Subset(new System.Collections.Generic.HashSet<string>(list.Items.Cast<ListViewItem>().Select(i => i.Text)), new System.Collections.Generic.HashSet<string> { "600", "601" });
                 foreach (var button in new[] { "bStatusUpdate", "bUpdate" })
                 {
