@@ -305,5 +305,48 @@ namespace cydavia.Tests
             var account = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("brief"), "LoadLicenseAccount", new Ini { { "token", WebserviceRequest.Environment["pdfmailerlicensetoken"] }, { "email", "neu@example.org" } });
             Assert.True(int.Parse(account) > 0, string.Join(" / ", Ui.Boxes));
         }
+    
+        /// <summary>Saves a new Professional licence that opens a portal with the given VAT id.</summary>
+        private static void NewPortalLicence(string email, string ustid)
+        {
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
+                Ui.Wait(1000);
+                Ui.Get<ToolStripButton>(((Control)main.Current).Controls[0], "bAdd").PerformClick();
+                main.Close();
+            }, f =>
+            {
+                if (f is PortalDataDialog data)
+                {
+                    data.Import("companytype=Gesellschaft mbH\r\ncompany=Portal GmbH\r\nstreet=Weg 1\r\nzip=12345\r\ncity=Berlin\r\ncountry=DE\r\nsalutation=f\r\nprename=Anna\r\nname=Portal\r\ntel=030 1\r\nustid=" + ustid);
+                    Ui.Get<Button>(f, "bOk").PerformClick();
+                    return "";
+                }
+                if (!(f is PdfmailerLicenseDialog)) return "Yes";
+                if (Ui.Get<TextBox>(f, "iAccount").Text != "") { f.Close(); return ""; }
+                Ui.Get<TextBox>(f, "iAccount").Text = email;
+                Ui.Get<TextBox>(f, "iCompany").Text = "Portal GmbH";
+                var product = Ui.Get<ComboBox>(f, "iProduct");
+                product.SelectedItem = product.Items.Cast<PdfmailerProduct>().Single(p => p.Name == "Professional");
+                Ui.Get<CheckBox>(f, "iCreatePortal").Checked = true;
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                // A refused save leaves the dialog open.
+                if (f.Visible) f.Close();
+                return "";
+            });
+        }
+
+        [Fact]
+        public void ANewLicenceOpensAPortalWithCheckedPortalData()
+        {
+            NewPortalLicence("falsch@example.org", "DE12");
+            Assert.Contains(Ui.Boxes, b => b.StartsWith("Fehler: Die Überprüfung der Umsatzsteuer ID-Nummer"));
+            NewPortalLicence("portal@example.org", "DE123456789");
+            var rows = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "LoadData", new Ini { { "sid", Server.Sid }, { "portal", "-1" }, { "tsid", "410" }, { "rsid", "411" }, { "page", "-1" }, { "query", "Portal GmbH" } });
+            var options = new WindowsIni(rows.AsIni("rows").Values.Select(r => new Ini(r)).Single()["options"]);
+            Assert.Equal(("Portal GmbH", "portal@example.org", "DE123456789"), (options.GetSection("portal")["company"], options.GetSection("portal")["email"], options.GetSection("portal")["ustid"]));
+            Assert.Equal("1", options["newaccount"]);
+        }
     }
 }
