@@ -348,5 +348,19 @@ namespace cydavia.Tests
             Assert.Equal(("Portal GmbH", "portal@example.org", "DE123456789"), (options.GetSection("portal")["company"], options.GetSection("portal")["email"], options.GetSection("portal")["ustid"]));
             Assert.Equal("1", options["newaccount"]);
         }
+    
+        [Fact]
+        public void TheDownloadLinkIsCopied()
+        {
+            string link = null, copied = null;
+            WithLicence(f =>
+            {
+                link = Ui.Get<TextBox>(f, "iLink").Text;
+                Ui.Call(f, "BCopy_LinkClicked");
+                copied = Clipboard.GetText();
+            }, f => "Yes");
+            Assert.StartsWith(WebserviceRequest.BaseURI + "service/pdfmailerlicense.php?_call=DownloadSetup&token=", link);
+            Assert.Equal(link, copied);
+        }
     }
 }
