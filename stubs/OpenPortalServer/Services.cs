@@ -242,8 +242,6 @@ namespace cydavia.OpenPortalServer
             return call(args);
         }
 
-        public Store Db => db;
-        public string BaseUri => baseUri;
 
         /// <summary>The session's environment; values of the environment record may name {base}.</summary>
         private Ini Environment(string sid)

@@ -42,7 +42,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Server());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "ServerList");
                 // The API passwords of the account have moved into the servers at the start.
                 Assert.False(WebserviceRequest.AccountMeta.ContainsKey("hetznerpwd"));
@@ -73,7 +73,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Server());
-                Ui.Get<ToolStripButton>(((Control)main.Current).Controls[0], "bAdd").PerformClick();
+                Ui.Get<ToolStripButton>(Ui.Active(main), "bAdd").PerformClick();
                 main.Close();
             }, f =>
             {

@@ -22,7 +22,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "LicenseList");
                 Ui.Wait(1000);
                 Assert.Subset(new System.Collections.Generic.HashSet<string>(Ids(list)), new System.Collections.Generic.HashSet<string> { "500", "501", "502" });
@@ -56,7 +56,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "LicenseList");
                 Ui.Wait(1000);
                 Ui.Select(list, id.ToString());
@@ -96,7 +96,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "LicenseList");
                 Ui.Wait(1000);
                 Ui.Select(list, "500");
@@ -121,7 +121,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 Ui.Wait(1000);
                 Ui.Select(Ui.Get<ListView>(active, "LicenseList"), "500");
                 Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
@@ -149,7 +149,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "LicenseList");
                 Ui.Wait(1000);
                 Ui.Get<ToolStripButton>(active, "bAdd").PerformClick();
@@ -181,7 +181,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 Ui.Wait(1000);
                 Ui.Select(Ui.Get<ListView>(active, "LicenseList"), "500");
                 Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
@@ -233,7 +233,7 @@ namespace cydavia.Tests
                 cancelled = ((PdfmailerLicenseDialog)f).License["cancelled"];
                 Ui.Call(f, "BCancelCancel_Click");
                 withdrawn = ((PdfmailerLicenseDialog)f).License["cancelled"];
-            }, f => "Yes");
+            }, Ui.Yes);
             Assert.NotEqual("0", cancelled);
             Assert.Equal("0", withdrawn);
         }
@@ -251,7 +251,7 @@ namespace cydavia.Tests
                 Ui.Select(users, "gast@example.org");
                 Ui.Call(f, "BDeleteUser_Click");
                 after = Ui.Rows(users);
-            }, f => "Yes");
+            }, Ui.Yes);
             Assert.Contains(before, r => r.Contains("gast@example.org"));
             Assert.DoesNotContain(after, r => r.Contains("gast@example.org"));
             Assert.Contains(after, r => r.Contains("anna@example.org"));
@@ -290,7 +290,7 @@ namespace cydavia.Tests
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
                 Ui.Wait(1000);
-                Ui.Get<ToolStripButton>(((Control)main.Current).Controls[0], "bAdd").PerformClick();
+                Ui.Get<ToolStripButton>(Ui.Active(main), "bAdd").PerformClick();
                 main.Close();
             }, f =>
             {
@@ -313,7 +313,7 @@ namespace cydavia.Tests
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
                 Ui.Wait(1000);
-                Ui.Get<ToolStripButton>(((Control)main.Current).Controls[0], "bAdd").PerformClick();
+                Ui.Get<ToolStripButton>(Ui.Active(main), "bAdd").PerformClick();
                 main.Close();
             }, f =>
             {
@@ -358,7 +358,7 @@ namespace cydavia.Tests
                 link = Ui.Get<TextBox>(f, "iLink").Text;
                 Ui.Call(f, "BCopy_LinkClicked");
                 copied = Clipboard.GetText();
-            }, f => "Yes");
+            }, Ui.Yes);
             Assert.StartsWith(WebserviceRequest.BaseURI + "service/pdfmailerlicense.php?_call=DownloadSetup&token=", link);
             Assert.Equal(link, copied);
         }

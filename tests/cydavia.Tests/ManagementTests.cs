@@ -11,27 +11,15 @@ namespace cydavia.Tests
     {
         public ManagementTests(Server server) { server.Login(); CachedLists.User = null; CachedLists.Groups = null; CachedLists.Portals = null; }
 
-        private static string Yes(Form f) => "Yes";
-
-        private static Control List(MainForm main, string name) => Ui.Get<Control>(((Control)main.Current).Controls[0], name);
-
-        private static T Click<T>(MainForm main, string button) where T : ToolStripItem
-        {
-            var b = Ui.Get<T>(((Control)main.Current).Controls[0], button);
-            b.PerformClick();
-            Ui.Wait(100);
-            return b;
-        }
-
         [Fact]
         public void UsersAreListedAndFiltered()
         {
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_User());
-                var list = (ListView)List(main, "UserList");
+                var list = Ui.List(main, "UserList");
                 Assert.Contains(Ui.Rows(list), r => r.Contains("anna@example.org"));
-                Ui.Get<ToolStripTextBox>(((Control)main.Current).Controls[0], "iUserFilter").Text = "anna";
+                Ui.Get<ToolStripTextBox>(Ui.Active(main), "iUserFilter").Text = "anna";
                 Ui.Wait(800);
                 Assert.Equal(new[] { "1002|anna@example.org|10002" }, Ui.Rows(list));
                 main.Close();
@@ -44,9 +32,9 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_User());
-                Click<ToolStripButton>(main, "bAddUser");
-                Click<ToolStripButton>(main, "bRefresh");
-                Assert.Contains(Ui.Rows((ListView)List(main, "UserList")), r => r.Contains("carl@example.org|20001"));
+                Ui.Click(main, "bAddUser");
+                Ui.Click(main, "bRefresh");
+                Assert.Contains(Ui.Rows(Ui.List(main, "UserList")), r => r.Contains("carl@example.org|20001"));
                 main.Close();
             }, f =>
             {
@@ -64,21 +52,21 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_User());
-                var list = (ListView)List(main, "UserList");
+                var list = Ui.List(main, "UserList");
                 string Group() => list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "anna@example.org").Group.Header;
                 Ui.Select(list, "anna@example.org");
-                Click<ToolStripMenuItem>(main, "bApplyLock");
+                Ui.Click(main, "bApplyLock");
                 Assert.Equal("Locked", Group());
                 Ui.Select(list, "anna@example.org");
-                Click<ToolStripMenuItem>(main, "bApplyUnlock");
+                Ui.Click(main, "bApplyUnlock");
                 Ui.Select(list, "anna@example.org");
-                Click<ToolStripMenuItem>(main, "bApplyAdmin");
+                Ui.Click(main, "bApplyAdmin");
                 Assert.Equal("Administrators", Group());
                 Ui.Select(list, "anna@example.org");
-                Click<ToolStripMenuItem>(main, "bApplyUser");
+                Ui.Click(main, "bApplyUser");
                 Assert.Equal("User", Group());
                 main.Close();
-            }, Yes);
+            }, Ui.Yes);
         }
 
         [Fact]
@@ -88,12 +76,12 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_User());
-                var list = (ListView)List(main, "UserList");
+                var list = Ui.List(main, "UserList");
                 Ui.Select(list, "gone@example.org");
-                Click<ToolStripButton>(main, "bDeleteUser");
+                Ui.Click(main, "bDeleteUser");
                 Assert.DoesNotContain(Ui.Rows(list), r => r.Contains("gone@example.org"));
                 main.Close();
-            }, Yes);
+            }, Ui.Yes);
         }
 
         [Fact]
@@ -102,14 +90,14 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Groups());
-                var list = (ListView)List(main, "GroupList");
-                Click<ToolStripButton>(main, "bAddGroup");
+                var list = Ui.List(main, "GroupList");
+                Ui.Click(main, "bAddGroup");
                 Assert.Contains("Reviewers", Ui.Rows(list));
-                Ui.Get<ToolStripTextBox>(((Control)main.Current).Controls[0], "iGroupFilter").Text = "review";
+                Ui.Get<ToolStripTextBox>(Ui.Active(main), "iGroupFilter").Text = "review";
                 Ui.Wait(800);
                 Assert.Equal(new[] { "Reviewers" }, Ui.Rows(list));
                 Ui.Select(list, "Reviewers");
-                Click<ToolStripButton>(main, "bDeleteGroup");
+                Ui.Click(main, "bDeleteGroup");
                 Assert.Empty(Ui.Rows(list));
                 main.Close();
             }, f =>
@@ -130,14 +118,14 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Portals());
-                var list = (ListView)List(main, "PortalList");
-                Click<ToolStripButton>(main, "bAdd");
+                var list = Ui.List(main, "PortalList");
+                Ui.Click(main, "bAdd");
                 var row = Ui.Rows(list).Single(r => r.Contains("|Blog|"));
                 var id = row.Split('|')[0];
                 var selectors = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("portal"), "PortalSelectors", new Ini { { "sid", Server.Sid }, { "id", id } });
                 Assert.Equal("blog.example.org", new Ini(selectors.Values.Single())["domain"]);
                 Ui.Select(list, "Blog");
-                Click<ToolStripButton>(main, "bDelete");
+                Ui.Click(main, "bDelete");
                 Assert.DoesNotContain(Ui.Rows(list), r => r.Contains("|Blog|"));
                 main.Close();
             }, f =>
@@ -166,21 +154,21 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Portals());
-                var list = (ListView)List(main, "PortalList");
+                var list = Ui.List(main, "PortalList");
                 Ui.Select(list, "Shop");
-                Click<ToolStripButton>(main, "bDefault");
+                Ui.Click(main, "bDefault");
                 Assert.Equal("21|Shop|-|X", Ui.Rows(list).Single(r => r.Contains("Shop")).Replace("||", "|-|"));
                 Ui.Select(list, "Shop");
-                Click<ToolStripMenuItem>(main, "bEnable");
+                Ui.Click(main, "bEnable");
                 Assert.StartsWith("21|Shop|X", Ui.Rows(list).Single(r => r.Contains("Shop")));
                 Ui.Select(list, "Shop");
-                Click<ToolStripMenuItem>(main, "bDisable");
+                Ui.Click(main, "bDisable");
                 Ui.Select(list, "Main portal");
-                Click<ToolStripButton>(main, "bDefault");
+                Ui.Click(main, "bDefault");
                 Ui.Select(list, "Main portal");
-                Click<ToolStripButton>(main, "bClearCache");
+                Ui.Click(main, "bClearCache");
                 main.Close();
-            }, Yes);
+            }, Ui.Yes);
             CachedLists.Portals = null;
             Assert.NotEqual("", CachedLists.GetPortal(20)["cachecleared"]);
         }
@@ -191,11 +179,11 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Portals());
-                var list = (ListView)List(main, "PortalList");
+                var list = Ui.List(main, "PortalList");
                 Ui.Select(list, "Shop");
-                Click<ToolStripButton>(main, "bEdit");
+                Ui.Click(main, "bEdit");
                 Assert.Contains(Ui.Rows(list), r => r.StartsWith("21|Online shop|"));
-                Click<ToolStripButton>(main, "bACL");
+                Ui.Click(main, "bACL");
                 main.Close();
             }, f =>
             {

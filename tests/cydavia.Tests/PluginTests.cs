@@ -45,10 +45,10 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new cydavia.RestApi.UploadDebugger());
-                var list = Ui.Get<ListView>(((Control)main.Current).Controls[0], "DebugList");
+                var list = Ui.Get<ListView>(Ui.Active(main), "DebugList");
                 Ui.Wait(1500);
                 Assert.Equal(new[] { "334", "333", "332", "331", "330" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                Ui.Get<ToolStripTextBox>(((Control)main.Current).Controls[0], "iQuery").Text = "pdf";
+                Ui.Get<ToolStripTextBox>(Ui.Active(main), "iQuery").Text = "pdf";
                 Ui.Wait(1000);
                 Assert.Equal(new[] { "334", "333", "332" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
                 main.Close();
@@ -62,7 +62,7 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new cydavia.HylaFax.HylaFaxManager());
-                var active = ((Control)main.Current).Controls[0];
+                var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "JobList");
                 Assert.Equal(new[] { "300", "301" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
                 Ui.Get<ToolStripTextBox>(active, "iQuery").Text = "Muster";

@@ -13,16 +13,6 @@ namespace cydavia.Tests
     {
         public TablesTests(Server server) { server.Login(); CachedLists.Tables = null; CachedLists.Portals = null; }
 
-        private static Control Active(MainForm main) => ((Control)main.Current).Controls[0];
-
-        private static void Click(MainForm main, string button)
-        {
-            Ui.Get<ToolStripItem>(Active(main), button).PerformClick();
-            Ui.Wait(100);
-        }
-
-        private static ListView List(MainForm main, string name) => Ui.Get<ListView>(Active(main), name);
-
         /// <summary>Chooses the row with this text in a select dialog.</summary>
         private static string Choose(Form f, string list, string text)
         {
@@ -37,11 +27,11 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
-                Assert.Subset(new System.Collections.Generic.HashSet<string>(Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0])), new System.Collections.Generic.HashSet<string> { "addresses", "orders" });
-                Ui.Select(List(main, "TableList"), "addresses");
-                Click(main, "bACL");
-                Click(main, "bSetPortal");
-                var names = Ui.Rows(List(main, "TableList")).Select(r => r.Split('|')[0]).ToList();
+                Assert.Subset(new System.Collections.Generic.HashSet<string>(Ui.Rows(Ui.List(main, "TableList")).Select(r => r.Split('|')[0])), new System.Collections.Generic.HashSet<string> { "addresses", "orders" });
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bACL");
+                Ui.Click(main, "bSetPortal");
+                var names = Ui.Rows(Ui.List(main, "TableList")).Select(r => r.Split('|')[0]).ToList();
                 Assert.Contains("orders", names);
                 Assert.DoesNotContain("addresses", names);
                 main.Close();
@@ -61,14 +51,14 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
-                Ui.Select(List(main, "TableList"), "addresses");
-                Click(main, "bDesign");
-                Click(main, "bAdd");
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bDesign");
+                Ui.Click(main, "bAdd");
                 var saved = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "TableDesigns", new Ini { { "sid", Server.Sid }, { "table", "addresses" } }).Values.Select(v => new Ini(v)).Single(d => d["name"] == "Compact");
                 Assert.Equal("name", new Ini(saved.AsIni("settings").AsList("columns").Single())["field"]);
-                var list = List(main, "DesignList");
+                var list = Ui.List(main, "DesignList");
                 Ui.Select(list, "Compact");
-                Click(main, "bDelete");
+                Ui.Click(main, "bDelete");
                 Assert.DoesNotContain(Ui.Rows(list), r => r.StartsWith("Compact|"));
                 main.Close();
             }, f =>
@@ -142,23 +132,22 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Modules());
-                var list = List(main, "ModuleList");
+                var list = Ui.List(main, "ModuleList");
                 string Group(string name) => list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Group.Header;
                 Assert.Equal("Disabled", Group("newsletter"));
                 Ui.Select(list, "newsletter");
-                Click(main, "bEnable");
+                Ui.Click(main, "bEnable");
                 Assert.Equal("Enabled", Group("newsletter"));
                 Ui.Select(list, "newsletter");
-                Click(main, "bDisable");
+                Ui.Click(main, "bDisable");
                 Assert.Equal("Disabled", Group("newsletter"));
                 Ui.Select(list, "newsletter");
-                Click(main, "bUninstall");
+                Ui.Click(main, "bUninstall");
                 Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == "newsletter");
                 main.Close();
-            }, Yes);
+            }, Ui.Yes);
         }
 
-        private static string Yes(Form f) => "Yes";
 
         [Fact]
         public void TheFormDesignerOpensAFieldOnDoubleClick()
@@ -187,10 +176,10 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
-                Ui.Select(List(main, "TableList"), "addresses");
-                Click(main, "bDesign");
-                Ui.Select(List(main, "DesignList"), "Cards");
-                Click(main, "bEdit");
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bDesign");
+                Ui.Select(Ui.List(main, "DesignList"), "Cards");
+                Ui.Click(main, "bEdit");
                 main.Close();
             }, f =>
             {
@@ -218,19 +207,19 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
-                Ui.Select(List(main, "TableList"), "addresses");
-                Click(main, "bSelections");
-                var selections = List(main, "SelList");
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bSelections");
+                var selections = Ui.List(main, "SelList");
                 Ui.Select(selections, "All addresses");
-                var designs = (Management_Tables_Designs)Ui.Get<SplitContainer>(Active(main), "Split").Panel2.Controls[0];
+                var designs = (Management_Tables_Designs)Ui.Get<SplitContainer>(Ui.Active(main), "Split").Panel2.Controls[0];
                 Ui.Select(Ui.Get<ListView>(designs, "DesignList"), "Address list");
                 Ui.Get<ToolStripButton>(designs, "bView").PerformClick();
                 var data = Application.OpenForms.OfType<TableDataDialog>().Single();
                 Assert.True(data.Browser.TableDesignListView.Items.Count >= 3);
                 data.Close();
-                Click(main, "bACL");
+                Ui.Click(main, "bACL");
                 Ui.Select(selections, "Old");
-                Click(main, "bDelete");
+                Ui.Click(main, "bDelete");
                 Assert.DoesNotContain(Ui.Rows(selections), r => r.StartsWith("Old|"));
                 main.Close();
             }, f =>
@@ -249,18 +238,18 @@ namespace cydavia.Tests
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
-                Ui.Select(List(main, "TableList"), "addresses");
-                Click(main, "bForms");
-                var list = List(main, "FormList");
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bForms");
+                var list = Ui.List(main, "FormList");
                 Assert.Contains(Ui.Rows(list), r => r.Contains("Edit address"));
-                Click(main, "bAddAdd");
-                Ui.Get<ToolStripTextBox>(Active(main), "iFilter").Text = "quick";
+                Ui.Click(main, "bAddAdd");
+                Ui.Get<ToolStripTextBox>(Ui.Active(main), "iFilter").Text = "quick";
                 Ui.Wait(800);
                 Assert.Single(Ui.Rows(list), r => r.Contains("Quick add"));
                 var form = (Ini)list.Items[0].Tag;
                 Assert.Equal(new[] { "city", "id", "name" }, form.AsIni("settings").AsList("fields").Select(f => new Ini(f)["field"]).OrderBy(f => f));
                 Ui.Select(list, "Quick add");
-                Click(main, "bDelete");
+                Ui.Click(main, "bDelete");
                 Assert.Empty(Ui.Rows(list));
                 main.Close();
             }, f =>

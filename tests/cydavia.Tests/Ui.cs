@@ -96,6 +96,22 @@ namespace cydavia.Tests
             while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
+        /// <summary>The control that the plugin shown in the main window hosts now.</summary>
+        public static Control Active(OpenPortal.MainForm main) => ((Control)main.Current).Controls[0];
+
+        /// <summary>A list of the control the plugin hosts now.</summary>
+        public static ListView List(OpenPortal.MainForm main, string name) => Get<ListView>(Active(main), name);
+
+        /// <summary>Clicks a toolbar button or menu item of the control the plugin hosts now.</summary>
+        public static void Click(OpenPortal.MainForm main, string button)
+        {
+            Get<ToolStripItem>(Active(main), button).PerformClick();
+            Wait(100);
+        }
+
+        /// <summary>Answers every question with Yes.</summary>
+        public static string Yes(Form f) => "Yes";
+
         /// <summary>Shows a plugin in the program's main window.</summary>
         public static OpenPortal.MainForm Host(OpenPortal.IManagementPlugin plugin)
         {
