@@ -62,7 +62,7 @@ namespace cydavia.OpenPortal
                 request["uid"] = User["id"];
                 WebserviceCaller.Ini entries = WebserviceCaller.WebserviceRequest.SendRequestIni(WebserviceCaller.WebserviceRequest.GetServiceUri("acl"), "UserGroups", request);
 
-                // Memberships already on the server start as Keep, so save sends only the changes
+                // Memberships already on the server start as Original, so save sends only the changes
                 // the user makes afterwards. A non-numeric id makes int.Parse throw.
                 foreach (string value in entries.Values) Objects.Add(CachedLists.GetGroup(int.Parse(new WebserviceCaller.Ini(value)["id"])), WebserviceCaller.ObjectStatePreviewList.State.Original);
 

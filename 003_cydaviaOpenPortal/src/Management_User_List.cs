@@ -19,7 +19,7 @@ namespace cydavia.OpenPortal
             // sorter and ReloadData touch the list.
             InitializeComponent();
             UserList.SetGroupCollapse();
-            // Sorts on column 1 ascending by default. Column 0 is registered with the INT column
+            // Sorts on column 1 ascending by default. Column 0 is registered with the Numeric column
             // type.
             UserList.ListViewItemSorter = new ListViewSort(this.UserList, 1, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() { { 0, ListViewSort.ColumnType.Numeric } });
             ReloadData();

@@ -23,23 +23,13 @@ namespace cydavia.Briefportal {
 			Controls.Add(bottom);
 			CancelButton = bCancel;
 			iScript.Text = script;
-			iScript.TextChanged += (s, e) => SetButtons();
-			iFileName.TextChanged += (s, e) => SetButtons();
-			iSave.CheckedChanged += (s, e) => { iFileName.Enabled = iSave.Checked; SetButtons(); };
+			iSave.CheckedChanged += (s, e) => iFileName.Enabled = iSave.Checked;
 			bRun.Click += (s, e) => { Cancelled = false; Close(); };
-			SetButtons();
 		}
 
 		public bool Cancelled { get; set; }
 		public string Script => iScript.Text;
 		public bool Save => iSave.Checked;
 		public string FileName => iFileName.Text;
-
-		/// <summary>
-		/// Ausführen braucht ein Script, Speichern zusätzlich einen Dateinamen ohne Pfad
-		/// </summary>
-		private void SetButtons() {
-			bRun.Enabled = iScript.Text.Trim() != "" && (!iSave.Checked || (iFileName.Text != "" && iFileName.Text.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0));
-		}
 	}
 }

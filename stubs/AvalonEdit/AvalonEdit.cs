@@ -27,30 +27,19 @@ namespace ICSharpCode.AvalonEdit
 
 namespace ICSharpCode.AvalonEdit.Highlighting
 {
-    public interface IHighlightingDefinition
-    {
-        string Name { get; }
-    }
+    public interface IHighlightingDefinition { }
 
-    public interface IHighlightingDefinitionReferenceResolver
+    public class HighlightingManager
     {
-        IHighlightingDefinition GetDefinition(string name);
-    }
-
-    public class HighlightingManager : IHighlightingDefinitionReferenceResolver
-    {
-        private readonly Dictionary<string, IHighlightingDefinition> byName = new Dictionary<string, IHighlightingDefinition>();
         private readonly Dictionary<string, IHighlightingDefinition> byExtension = new Dictionary<string, IHighlightingDefinition>();
 
         public static HighlightingManager Instance { get; } = new HighlightingManager();
 
         public void RegisterHighlighting(string name, string[] extensions, IHighlightingDefinition definition)
         {
-            byName[name] = definition;
             foreach (var e in extensions ?? new string[0]) byExtension[e.ToLowerInvariant()] = definition;
         }
 
-        public IHighlightingDefinition GetDefinition(string name) { IHighlightingDefinition d; return byName.TryGetValue(name, out d) ? d : null; }
         public IHighlightingDefinition GetDefinitionByExtension(string extension) { IHighlightingDefinition d; return byExtension.TryGetValue(extension.ToLowerInvariant(), out d) ? d : null; }
     }
 }
@@ -59,13 +48,9 @@ namespace ICSharpCode.AvalonEdit.Highlighting.Xshd
 {
     public static class HighlightingLoader
     {
-        private class Definition : IHighlightingDefinition { public string Name { get; set; } }
+        private class Definition : IHighlightingDefinition { }
 
-        /// <summary>Reads the name of an XSHD syntax definition.</summary>
-        public static IHighlightingDefinition Load(XmlReader reader, IHighlightingDefinitionReferenceResolver resolver)
-        {
-            reader.MoveToContent();
-            return new Definition { Name = reader.GetAttribute("name") };
-        }
+        /// <summary>An XSHD syntax definition; nothing draws it here.</summary>
+        public static IHighlightingDefinition Load(XmlReader reader, HighlightingManager resolver) => new Definition();
     }
 }

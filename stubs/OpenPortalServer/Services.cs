@@ -85,7 +85,7 @@ namespace cydavia.OpenPortalServer
             // portal
             On("portal:Portals", a => Store.List(db.All("portal")));
             On("portal:LoadPortal", a => db.Get("portal", a["id"]) ?? new Ini());
-            On("portal:AddPortal", a => db.Add("portal", new Ini { { "name", a["name"] }, { "prefix", a["prefix"] }, { "db", a["db"] }, { "enabled", "1" }, { "start", "0" } }).AsInt("id"));
+            On("portal:AddPortal", a => db.Add("portal", new Ini { { "name", a["name"] }, { "prefix", a["prefix"] }, { "db", a["db"] }, { "enabled", "1" }, { "start", "0" }, { "_aclid", AclObject("Portal " + a["name"], "cydavia\\Portal") } }).AsInt("id"));
             On("portal:UpdatePortal", a => Merge(db.Get("portal", a["id"]), Record(a)));
             On("portal:DeletePortal", a => db.Delete("portal", new[] { a["id"] }) > 0 && db.All("selector").RemoveAll(s => s["pid"] == a["id"]) >= 0);
             On("portal:SetStartPortal", a => db.Get("portal", a["id"]) is Ini p && db.All("portal").All(x => Set(x, "start", x == p ? "1" : "0")));
@@ -124,13 +124,15 @@ namespace cydavia.OpenPortalServer
             On("form:AddData", a =>
             {
                 var form = Form(a);
-                if (form.Count == 0 || a.AsIni("data").Count == 0) return 0;
+                if (form.Count == 0 || a.AsIni("data").Count == 0) return -1;
                 // A new row starts from its table's defaults and the time it was created.
                 var r = (db.Get("table", form["table"]) ?? new Ini()).AsIni("defaults");
                 r["created"] = TimeStamp.ToUnixTimestamp(DateTime.Now).ToString();
                 Merge(r, a.AsIni("add"));
                 Merge(r, a.AsIni("data"));
                 r["_table"] = form["table"];
+                // A new licence gets a download token of its own.
+                if (r["_table"] == "pdfmailer_licenses") r["token"] = Guid.NewGuid().ToString("N");
                 return db.Add("row", Company(r)).AsInt("id");
             });
             On("form:UpdateData", a =>
@@ -165,7 +167,13 @@ namespace cydavia.OpenPortalServer
             On("brief:CheckUstId", a => System.Text.RegularExpressions.Regex.IsMatch(a["ustid"].Replace(" ", ""), "^[A-Z]{2}[0-9A-Z]{8,12}$") ? 0 : 2);
 
             // portal servers: passwords are kept encrypted for the account's certificate
-            On("portalserver:Server", a => Store.List(db.All("server")));
+            On("portalserver:Server", a =>
+            {
+                // An install ends once a list has shown it: the next list shows the server installed.
+                var list = Store.List(db.All("server"));
+                foreach (var s in db.All("server")) s["installing"] = "0";
+                return list;
+            });
             On("portalserver:UsedNames", a => string.Join("\n", db.All("server").Select(s => s["name"])));
             On("portalserver:AddServer", a =>
             {
@@ -201,13 +209,9 @@ namespace cydavia.OpenPortalServer
             On("portalserver:UpdateServerStatus", a => Set(db.Get("server", a["id"]), "updated", TimeStamp.ToUnixTimestamp(DateTime.Now).ToString()));
             On("portalserver:RefreshPasswords", a =>
             {
-                // The API passwords move from the account into each server's config.
-                var user = db.Get("user", db.Get("session", a["sid"])?["user"]);
+                // The account's API passwords are copied into each server's config.
                 var pwds = new WindowsIni(a["apipwd"]);
                 foreach (var s in db.All("server")) Passwords(s, new Ini { { "apipwd", pwds[s.AsIni("config")["api"] + "pwd"] } }, a["sid"]);
-                var meta = user.AsIni("meta");
-                foreach (var key in meta.Keys.Where(k => k.EndsWith("pwd"))) meta.Remove(key);
-                user.SetIni("meta", meta);
                 return true;
             });
             On("portalserver:CheckDnsConfig", a =>
@@ -222,14 +226,17 @@ namespace cydavia.OpenPortalServer
             On("portalserver:CreateServerSupportSessionId", a => db.Add("session", new Ini { { "user", db.Get("session", a["sid"])?["user"] }, { "server", a["id"] } })["id"]);
 
             // module
-            On("module:Modules", a => Store.List(db.All("module")));
-            On("module:ModuleSettingsForm", a => db.Get("module", a["module"])?["settingsform"] ?? "");
+            // A module is enabled for all portals ("enabled") and for those its "portals" name.
+            On("module:Modules", a => Store.List(db.All("module").Select(m => new Ini(m.AsString) { { "portalenabled", Store.Ids(m["portals"]).Contains(a["portal"]) ? "1" : "0" } })));
+            // The settings form shows the values stored for the module in the scope asked for.
+            On("module:ModuleSettingsForm", a => SettingsForm(db.Get("module", a["module"]), a["portal"]));
             On("module:GetModuleReadmeHtml", a => db.Get("module", a["module"])?["readme"] ?? "");
             On("module:GetModuleLicense", a => db.Get("module", a["module"])?["license"] ?? "");
             On("module:InstallModule", a => InstallModule(a));
             On("module:UninstallModule", a => db.Delete("module", new[] { a["module"] }) > 0);
-            On("module:ModuleActivation", a => Set(db.Get("module", a["module"]), a.AsBool("global") ? "enabled" : "portalenabled", a.AsBool("enabled") ? "1" : "0"));
-            On("module:UpdateModuleSettings", a => Set(db.Get("module", a["module"]), "settings", a["data"]));
+            On("module:ModuleActivation", a => db.Get("module", a["module"]) is Ini m && (a.AsBool("global") ? Set(m, "enabled", a.AsBool("enabled") ? "1" : "0")
+                : Set(m, "portals", Store.Join(Store.Ids(m["portals"]).Where(p => p != a["portal"]).Concat(a.AsBool("enabled") ? new[] { a["portal"] } : new string[0])))));
+            On("module:UpdateModuleSettings", a => Set(db.Get("module", a["module"]), "settings" + a["portal"], a["data"]));
         }
 
         public void On(string name, Func<Ini, object> call) { calls[name] = call; }
@@ -278,7 +285,6 @@ namespace cydavia.OpenPortalServer
 
         private Ini CreateAccount(string email, string locale)
         {
-            int n = db.All("user").Count + 1;
             var u = db.Add("user", new Ini { { "email", email }, { "locale", locale }, { "admin", "0" }, { "guest", "0" }, { "locked", "0" } });
             u["aid"] = (1000 + u.AsInt("id")).ToString();
             u["customer"] = (2000 + u.AsInt("id")).ToString();
@@ -346,13 +352,14 @@ namespace cydavia.OpenPortalServer
         private IEnumerable<Ini> Tables(Ini a) => db.All("table").Where(t => a.AsInt("portal") == -1 || t["portal"] == "" || t["portal"] == a["portal"] || t["portal"] == "-1");
 
         /// <summary>
-        /// A licence's company is the one its options name for the account; a contract given a
-        /// final date counts as cancelled from now on.
+        /// A licence's company is the one its options name for the account, its e-mail that of
+        /// its account; a contract given a final date counts as cancelled from now on.
         /// </summary>
-        private static Ini Company(Ini row)
+        private Ini Company(Ini row)
         {
             var account = new WindowsIni(row["options"]).GetSection("account");
             if (account != null && account["company"] != "") row["company"] = account["company"];
+            if (row["_table"] == "pdfmailer_licenses" && db.Where("user", "aid", row["account"]).FirstOrDefault() is Ini user) row["email"] = user["email"];
             if (row.AsInt("finalcancelled") > 0 && row["cancelled"] == "0") row["cancelled"] = TimeStamp.ToUnixTimestamp(DateTime.Now).ToString();
             return row;
         }
@@ -421,7 +428,7 @@ namespace cydavia.OpenPortalServer
             if (a["query"] != "")
                 rows = rows.Where(r => (columns.Length > 0 ? columns : r.Keys).Any(c => r[c].IndexOf(a["query"], StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
             string order = a["order"] != "" ? a["order"] : selection["order"] != "" ? selection["order"] : "id";
-            bool descending = a.ContainsKey("orderdirection") ? a["orderdirection"] == "1" : selection["orderdirection"].ToUpperInvariant() == "DESC";
+            bool descending = a.ContainsKey("orderdirection") ? a["orderdirection"] == "1" : selection["orderdirection"] == "Descending";
             Func<Ini, object> key = r => double.TryParse(r[order], out double d) ? (object)d.ToString("000000000000000.####") : r[order];
             rows = (descending ? rows.OrderByDescending(key) : rows.OrderBy(key)).ToList();
             // Page -1 asks for all rows at once.
@@ -466,6 +473,15 @@ namespace cydavia.OpenPortalServer
             return ms.ToArray();
         }
 
+        /// <summary>A module's settings form with the values stored for the scope (portal "-1": global).</summary>
+        private static string SettingsForm(Ini module, string portal)
+        {
+            if (module == null) return "";
+            var stored = module.AsIni("settings" + portal);
+            return System.Text.RegularExpressions.Regex.Replace(module["settingsform"], "name=\"([^\"]*)\" value=\"[^\"]*\"", m => stored.ContainsKey(m.Groups[1].Value)
+                ? "name=\"" + m.Groups[1].Value + "\" value=\"" + System.Net.WebUtility.HtmlEncode(stored[m.Groups[1].Value]) + "\"" : m.Value);
+        }
+
         private object InstallModule(Ini a)
         {
             byte[] file = Convert.FromBase64String(a["module"]);
@@ -474,7 +490,7 @@ namespace cydavia.OpenPortalServer
                 using (var zip = new System.IO.Compression.ZipArchive(new System.IO.MemoryStream(file)))
                     name = zip.Entries.Select(e => e.FullName.Split('/')[0]).FirstOrDefault(n => n.Length > 0);
             if (string.IsNullOrEmpty(name) || db.Get("module", name) != null) return "";
-            db.All("module").Add(new Ini { { "id", name }, { "name", name }, { "description", "" }, { "version", "1" }, { "enabled", "0" }, { "portalenabled", "0" } });
+            db.All("module").Add(new Ini { { "id", name }, { "name", name }, { "description", "" }, { "version", "1" }, { "enabled", "0" } });
             return name;
         }
     }

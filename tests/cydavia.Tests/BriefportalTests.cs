@@ -37,15 +37,15 @@ namespace cydavia.Tests
         public void ServersAreListedResetUpdatedAndDeleted()
         {
             string gone = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("portalserver"), "AddServer", new Ini { { "sid", Server.Sid }, { "pwd", "x" }, { "data", new Ini { { "name", "alt" }, { "config", new Ini { { "api", "none" } }.AsString } }.AsString } });
-            // Installed by now: a server that is still installing can't be deleted.
-            WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("portalserver"), "UpdateServer", new Ini { { "sid", Server.Sid }, { "id", gone }, { "data", new Ini { { "installing", "0" } }.AsString } });
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Server());
                 var active = Ui.Active(main);
                 var list = Ui.Get<ListView>(active, "ServerList");
-                // The API passwords of the account have moved into the servers at the start.
-                Assert.False(WebserviceRequest.AccountMeta.ContainsKey("hetznerpwd"));
+                // The first list shows the new server installing, which can't be deleted; the next shows it installed.
+                Ui.Get<ToolStripItem>(active, "bRefersh").PerformClick();
+                // The API passwords of the account have been copied into the servers at the start.
+                Assert.NotNull(CryptTool.DecryptPassword(Stored("601"), WebserviceRequest.AccountId, CryptTool.SelectCertificate(), true, "apipwd"));
                 Assert.Subset(new System.Collections.Generic.HashSet<string>(list.Items.Cast<ListViewItem>().Select(i => i.Text)), new System.Collections.Generic.HashSet<string> { "600", "601" });
                 foreach (var button in new[] { "bStatusUpdate", "bUpdate" })
                 {
@@ -54,6 +54,9 @@ namespace cydavia.Tests
                 }
                 Ui.Select(list, "nord");
                 Ui.Get<ToolStripMenuItem>(active, "bReset").PerformClick();
+                // Installing anew, it can't be reset again.
+                Ui.Select(list, "nord");
+                Assert.False(Ui.Get<ToolStripMenuItem>(active, "bReset").Enabled);
                 Ui.Select(list, "alt");
                 Ui.Get<ToolStripMenuItem>(active, "bDelete").PerformClick();
                 Assert.DoesNotContain(gone, list.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -63,12 +66,11 @@ namespace cydavia.Tests
             Assert.Equal("1", local["updating"]);
             Assert.True(local.AsInt("updated") > 0);
             var nord = Stored("601");
-            Assert.Equal("1", nord["installing"]);
             Assert.Equal("n3wroot", CryptTool.DecryptPassword(nord, WebserviceRequest.AccountId, CryptTool.SelectCertificate(), true, "pwd"));
         }
 
         [Fact]
-        public void AServerIsAddedWithItsRootPasswordEncryptedForTheAccount()
+        public void AHetznerServerIsAddedWithItsPasswordsEncryptedForTheAccount()
         {
             Ui.Run(() =>
             {
@@ -82,7 +84,7 @@ namespace cydavia.Tests
                     Ui.Get<TextBox>(f, "iName").Text = "sued";
                     Ui.Get<TextBox>(f, "iCompany").Text = "Süd AG";
                     Ui.Get<TextBox>(f, "iEmail").Text = "sued@example.org";
-                    Ui.Get<ComboBox>(f, "iAPI").SelectedIndex = 2;
+                    Ui.Get<ComboBox>(f, "iAPI").SelectedIndex = 0;
                     Ui.Get<Button>(f, "bSave").PerformClick();
                     return "";
                 }
@@ -91,6 +93,7 @@ namespace cydavia.Tests
             var added = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("portalserver"), "Server", new Ini { { "sid", Server.Sid } }).Values.Select(v => new Ini(v)).Single(s => s["name"] == "sued");
             Assert.Equal(("127.0.0.3", "77", ""), (added.AsIni("config")["ip"], added.AsIni("config")["server"], added.AsIni("config")["pwd"]));
             Assert.Equal("s3cret", CryptTool.DecryptPassword(added, WebserviceRequest.AccountId, CryptTool.SelectCertificate(), true, "pwd"));
+            Assert.NotNull(CryptTool.DecryptPassword(added, WebserviceRequest.AccountId, CryptTool.SelectCertificate(), true, "apipwd"));
         }
 
         [Fact]

@@ -59,6 +59,7 @@ namespace cydavia.Tests
                 Assert.Equal("Locked", Group());
                 Ui.Select(list, "anna@example.org");
                 Ui.Click(main, "bApplyUnlock");
+                Assert.Equal("User", Group());
                 Ui.Select(list, "anna@example.org");
                 Ui.Click(main, "bApplyAdmin");
                 Assert.Equal("Administrators", Group());

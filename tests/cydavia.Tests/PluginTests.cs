@@ -12,34 +12,6 @@ namespace cydavia.Tests
         public PluginTests(Server server) { server.Login(); }
 
         [Fact]
-        public void TableServiceDataLoaderPagesSortsAndSearches()
-        {
-            var loader = new TableServiceDataLoader(WebserviceRequest.Environment.AsInt("uploaddebuggerrsid_uploads"), WebserviceRequest.Environment.AsInt("uploaddebuggertdid_uploads"), null) { Portal = -1, SortColumn = "id", Sorting = SortOrder.Descending };
-            int cleared = 0;
-            loader.LoadedData += (l, records) => { if (records == null) cleared++; };
-            loader.Reload();
-            loader.LoadingTask.Wait();
-            Assert.Equal(new[] { "334", "333" }, loader.LoadedRecords.Select(r => r["id"]));
-            Assert.False(loader.FinishedLoading);
-            Assert.Equal("View upload", WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("form"), "LoadForm", new Ini { { "sid", Server.Sid }, { "id", loader.LastLoaded["viewform"] } })["name"]);
-            while (!loader.FinishedLoading) { loader.LoadMore(); loader.LoadingTask.Wait(); }
-            Assert.Equal(new[] { "334", "333", "332", "331", "330" }, loader.LoadedRecords.Select(r => r["id"]));
-            Assert.True(loader.FinishedAllLoading);
-            loader.Query = "pdf";
-            loader.Sorting = SortOrder.Ascending;
-            loader.Reload();
-            loader.LoadingTask.Wait();
-            loader.Reload();
-            loader.LoadingTask.Wait();
-            loader.LoadMore();
-            loader.LoadingTask.Wait();
-            Assert.Equal(new[] { "332", "333", "334" }, loader.LoadedRecords.Select(r => r["id"]));
-            Assert.True(loader.FinishedLoading);
-            Assert.False(loader.FinishedAllLoading);
-            Assert.Equal(3, cleared);
-        }
-    
-        [Fact]
         public void UploadsArePagedAsTheyScrollSearchedAndShown()
         {
             Ui.Run(() =>

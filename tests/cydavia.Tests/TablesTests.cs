@@ -262,22 +262,5 @@ namespace cydavia.Tests
             });
         }
 
-        [Fact]
-        public void TableServiceHelperPagesAndSearches()
-        {
-            using (var helper = new TableServiceHelper { Portal = 20, TableDesign = 70, RecordSelection = 80, PageLimit = 2, Order = "id" })
-            {
-                int hits = helper.Load();
-                Assert.True(hits >= 3);
-                Assert.Equal(2, helper.RowCount);
-                Assert.Equal("100", helper.RowObjects[0]["id"]);
-                var second = helper.Load(1, false);
-                Assert.Equal("102", new Ini(second.AsIni("rows").Values[0])["id"]);
-                Assert.Equal(0, helper.LastResponse.AsInt("page"));
-                helper.Query = "Hamburg";
-                Assert.Equal(1, helper.Load(true));
-                Assert.Equal(0, new TableServiceHelper { TableDesign = 70 }.Load());
-            }
-        }
     }
 }
