@@ -84,12 +84,13 @@ namespace cydavia.OpenPortal {
         }
 
         /// <summary>
-        /// Collects every user and group that holds at least one permission, each only once, even
-        /// when it holds several.
+        /// Collects every listed user and group and every one that holds at least one permission,
+        /// each only once, even when it holds several.
         /// </summary>
         public List<Ini> UserGroups {
             get {
                 var result=new List<Ini>();
+                foreach(var uo in User.Concat(Groups)) if(!result.Contains(uo)) result.Add(uo);
                 foreach(string perm in Permissions) foreach(var uo in GetUserGroups(perm)) if(!result.Contains(uo)) result.Add(uo);
                 return result;
             }

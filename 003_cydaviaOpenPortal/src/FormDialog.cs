@@ -389,9 +389,9 @@ namespace cydavia.OpenPortal
             }
 
             Fields.Clear();
-            // Fields are rebuilt from the local settings object, without the repair done in the
+            // Fields are rebuilt from the designer's settings, without the repair done in the
             // constructor.
-            foreach (string s in settings.AsIni("fields").Values) Fields.Add(new cydavia.WebserviceCaller.Ini(s));
+            foreach (string s in Settings.AsIni("fields").Values) Fields.Add(new cydavia.WebserviceCaller.Ini(s));
             RebuildFieldTable();
         }
 

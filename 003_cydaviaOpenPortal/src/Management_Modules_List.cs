@@ -241,6 +241,7 @@ namespace cydavia.OpenPortal
             // Initialize
             Ini parm = new Ini();
             parm["sid"] = WebserviceRequest.SessionId;
+            parm["portal"] = Portal == null ? "-1" : Portal["id"];
 
             // Get modules
             foreach (string mod in WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("module"), "Modules", parm).Values)

@@ -159,8 +159,8 @@ namespace cydavia.OpenPortal
                 MessageBox.Show(err.ToString(), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            // Rebuilds from the current User dictionary without reloading, so changes made in the
-            // dialog appear only if they reached these Ini objects.
+            // The dialog's save clears the cached list, so the reload shows what it stored.
+            User = ReloadUserData();
             RebuildUserList();
         }
 
@@ -176,6 +176,7 @@ namespace cydavia.OpenPortal
                 MessageBox.Show(err.ToString(), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
+            User = ReloadUserData();
             RebuildUserList();
         }
 

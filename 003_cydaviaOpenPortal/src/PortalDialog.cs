@@ -153,7 +153,7 @@ namespace cydavia.OpenPortal
 			// The image index marks the state and follows the SelImages order: 0 loaded, 1 pending
 			// add, 2 pending delete.
 			foreach (Ini sel in Sel)
-				AddSelector(sel, 0);
+				if (!RemoveSel.Contains(sel)) AddSelector(sel, 0);
 			foreach (Ini sel in AddSel)
 				AddSelector(sel, 1);
 			foreach (Ini sel in RemoveSel)

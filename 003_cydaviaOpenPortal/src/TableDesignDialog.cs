@@ -147,25 +147,26 @@ namespace cydavia.OpenPortal
 			if (!iCanMultiSelect.Enabled)
 				iCanMultiSelect.Checked = false;
 
+			bool hasTable = lTable.Text != "" && lTable.Text != "(No table set)";
 			// Saving needs a name, a table and at least one column.
-			bSave.Enabled = iName.Text != "" && lTable.Text != "" && Columns.Count > 0;
+			bSave.Enabled = iName.Text != "" && hasTable && Columns.Count > 0;
 
 			bEditCol.Enabled = bDeleteCol.Enabled = ColList.SelectedItems.Count > 0;
 			if (ColList.SelectedItems.Count > 0)
 			{
-				// Move up is off on the first row and move down on the last, so the Insert at pos
-				// - 1 or pos + 1 always stays inside Columns.
-				bMoveUp.Enabled = ColList.Items.IndexOf(ColList.SelectedItems[0]) > 0;
-				bMoveDown.Enabled = ColList.Items.IndexOf(ColList.SelectedItems[0])
-					< ColList.Items.Count - 1;
+				// Move up is off on the first column and move down on the last, so the Insert at
+				// pos - 1 or pos + 1 always stays inside Columns.
+				bMoveUp.Enabled = Columns.IndexOf((Ini)ColList.SelectedItems[0].Tag) > 0;
+				bMoveDown.Enabled = Columns.IndexOf((Ini)ColList.SelectedItems[0].Tag)
+					< Columns.Count - 1;
 			}
 			else
 			{
 				bMoveUp.Enabled = bMoveDown.Enabled = false;
 			}
 
-			bSetAdd.Enabled = bSetEditor.Enabled = bSetViewer.Enabled = lTable.Text != "";
-			bCreateAdd.Enabled = bCreateEditor.Enabled = bCreateViewer.Enabled = lTable.Text != "";
+			bSetAdd.Enabled = bSetEditor.Enabled = bSetViewer.Enabled = hasTable;
+			bCreateAdd.Enabled = bCreateEditor.Enabled = bCreateViewer.Enabled = hasTable;
 
 			// For each form kind, Remove, Delete and Edit need a linked id.
 			bRemoveAdd.Enabled = bDeleteAdd.Enabled = bEditAdd.Enabled = AddForm > 0;

@@ -432,7 +432,7 @@ namespace cydavia.PdfmailerLicensing
 		/// <summary>
 		/// Zugriff auf die Lizenzoptionen
 		/// </summary>
-		public WindowsIni LicenseOptions => new WindowsIni(IsSubLicense ? License["options"] : License["original_options"]);
+		public WindowsIni LicenseOptions => new WindowsIni(License["options"]);
 		
 		/// <summary>
 		/// Lizenzoptionen aus den Eingaben erzeugen bzw. in die Eingaben übernehmen

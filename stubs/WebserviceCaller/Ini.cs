@@ -61,7 +61,7 @@ namespace cydavia.WebserviceCaller
             }
         }
 
-        public Ini AsIni(string key) => new Ini(this[key]);
+        public virtual Ini AsIni(string key) => new Ini(this[key]);
         public virtual void SetIni(string key, Ini value) { this[key] = value?.AsString; }
         public int AsInt(string key) { int i; return int.TryParse(this[key].Trim(), out i) ? i : 0; }
         public void SetInt(string key, int value) { this[key] = value.ToString(); }
@@ -111,6 +111,7 @@ namespace cydavia.WebserviceCaller
 
         public Ini GetSection(string name) { Ini s; return sections.TryGetValue(name, out s) ? s : null; }
         public override void SetIni(string key, Ini value) { if (value == null) sections.Remove(key); else sections[key] = value; }
+        public override Ini AsIni(string key) => new Ini(GetSection(key)?.AsString);
 
         public override string AsString
         {

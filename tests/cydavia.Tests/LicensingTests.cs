@@ -91,7 +91,7 @@ namespace cydavia.Tests
         }
     
         [Fact]
-        public void AnEditedLicenceIsSavedAndListed()
+        public void AnEditedLicenceIsSavedWithItsOptionsAndListed()
         {
             Ui.Run(() =>
             {
@@ -111,6 +111,8 @@ namespace cydavia.Tests
                 Ui.Get<Button>(f, "bSave").PerformClick();
                 return "";
             });
+            var options = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("pdfmailerlicense"), "GetLicenseOptions", new Ini { { "sid", Server.Sid }, { "id", "500" } });
+            Assert.Equal("1", new WindowsIni(options).GetSection("license")["majorUpdates"]);
         }
     
         [Fact]
@@ -275,11 +277,12 @@ namespace cydavia.Tests
             {
                 if (!(f is PdfmailerLicenseOptionsDialog)) return "Yes";
                 var text = Ui.All(f).OfType<TextBox>().Single();
-                text.Text = text.Text.Replace("licenseeCount=5", "licenseeCount=7");
+                text.Text = text.Text.Replace("licenseeCount=5", "licenseeCount=7") + "\r\n[custom]\r\nkey=1";
                 return "Speichern";
             });
             Assert.Equal(7, count);
             Assert.Contains("licenseeCount=7", options);
+            Assert.Equal("1", new WindowsIni(options).GetSection("custom")["key"]);
             Assert.Equal((5m, 255m), (teamsCount, teamsServers));
         }
     

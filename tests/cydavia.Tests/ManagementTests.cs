@@ -27,20 +27,24 @@ namespace cydavia.Tests
         }
 
         [Fact]
-        public void AUserAddedInTheDialogIsListed()
+        public void AUserAddedOrEditedInTheDialogIsListedAtOnce()
         {
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_User());
+                var list = Ui.List(main, "UserList");
                 Ui.Click(main, "bAddUser");
-                Ui.Click(main, "bRefresh");
-                Assert.Contains(Ui.Rows(Ui.List(main, "UserList")), r => r.Contains("carl@example.org|20001"));
+                Assert.Contains(Ui.Rows(list), r => r.Contains("carl@example.org|20001"));
+                Ui.Select(list, "carl@example.org");
+                Ui.Click(main, "bEditUser");
+                Assert.Contains(Ui.Rows(list), r => r.Contains("karl@example.org|20001"));
                 main.Close();
             }, f =>
             {
-                Ui.Get<TextBox>(f, "iNumber").Text = "20001";
-                Ui.Get<TextBox>(f, "iEmail").Text = "carl@example.org";
-                Ui.Get<TextBox>(f, "iPwd").Text = Ui.Get<TextBox>(f, "iPwdB").Text = "secret";
+                bool add = Ui.Get<TextBox>(f, "iNumber").Text == "";
+                if (add) Ui.Get<TextBox>(f, "iNumber").Text = "20001";
+                if (add) Ui.Get<TextBox>(f, "iPwd").Text = Ui.Get<TextBox>(f, "iPwdB").Text = "secret";
+                Ui.Get<TextBox>(f, "iEmail").Text = add ? "carl@example.org" : "karl@example.org";
                 Ui.Get<Button>(f, "bSave").PerformClick();
                 return "";
             });
@@ -196,6 +200,50 @@ namespace cydavia.Tests
             var acl = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", new Ini { { "sid", Server.Sid }, { "oid", "`portal`" } });
             Assert.Equal("registered", acl["access"]);
             WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("portal"), "UpdatePortal", new Ini { { "sid", Server.Sid }, { "id", "21" }, { "name", "Shop" } });
+        }
+
+        [Fact]
+        public void ASelectorToDeleteIsListedOnceAndThePortalsPermissionsAreSaved()
+        {
+            int listed = 0;
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Portals());
+                Ui.Select(Ui.List(main, "PortalList"), "Main portal");
+                Ui.Click(main, "bEdit");
+                main.Close();
+            }, f =>
+            {
+                if (f is PermissionDialog)
+                {
+                    Ui.Get<TextBox>(f, "iAccess").Text = "owners";
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
+                if (f.GetType().Name != "PortalDialog") return "Yes";
+                var selectors = Ui.Get<ListView>(f, "SelList");
+                Ui.Select(selectors, "www.example.org");
+                Ui.Get<ToolStripButton>(f, "bDelete").PerformClick();
+                listed = selectors.Items.Count;
+                Ui.Call(f, "bACL_LinkClicked");
+                return null;
+            });
+            Assert.Equal(1, listed);
+            var acl = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", new Ini { { "sid", Server.Sid }, { "oid", CachedLists.GetPortal(20)["_aclid"] } });
+            Assert.Equal("owners", acl["access"]);
+        }
+
+        [Fact]
+        public void TheProgramOpensWithTheAccountsPluginsOnlyForAKnownSession()
+        {
+            string uri = WebserviceRequest.BaseURI;
+            Tools.ParseArguments(new[] { "--uri", uri, "--sid", "n0s3ss10n" });
+            Assert.Null(Ui.Run(() => Program.Login()));
+            Assert.Equal(new[] { "No session: The session n0s3ss10n is not valid." }, Ui.Boxes);
+            Tools.ParseArguments(new[] { "--uri", uri, "--sid", Server.Sid });
+            var plugins = Ui.Run(() => { using (var main = Program.Login()) return Ui.Rows(Ui.Get<ListView>(main, "PluginList")); });
+            Assert.Contains("User", plugins);
+            Assert.Contains(plugins, p => p.StartsWith("HylaFAX (TM)"));
         }
     }
 }

@@ -68,5 +68,27 @@ namespace cydavia.Tests
             var groupsOf = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "UserGroups", new Ini { { "sid", Server.Sid }, { "uid", "3" } });
             Assert.Empty(groupsOf.Values);
         }
+
+        [Fact]
+        public void AUserAddedOnTheUserTabIsListedAndGivenAPermission()
+        {
+            Ui.Run(() =>
+            {
+                using (var dialog = Ui.Shown(new PermissionDialog(40)))
+                {
+                    Ui.Get<ToolStripButton>(dialog, "bAddUser").PerformClick();
+                    Ui.Select(Ui.Get<ListView>(dialog, "UserGroupsList"), "admin@example.org");
+                    var permissions = Ui.Get<CheckedListBox>(dialog, "PermissionList");
+                    permissions.SetItemChecked(permissions.Items.IndexOf("edit"), true);
+                    Ui.Get<Button>(dialog, "bSave").PerformClick();
+                }
+            }, f =>
+            {
+                Ui.Select(Ui.Get<ListView>(f, "UserList"), "admin@example.org");
+                Ui.Get<ToolStripButton>(f, "bChoose").PerformClick();
+                return "";
+            });
+            Assert.Equal("1", WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", new Ini { { "sid", Server.Sid }, { "oid", "40" } })["permission_users_51"]);
+        }
     }
 }

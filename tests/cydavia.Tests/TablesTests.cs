@@ -48,6 +48,7 @@ namespace cydavia.Tests
         [Fact]
         public void ADesignIsAddedWithAColumnAndDeleted()
         {
+            bool noTableLinks = true;
             Ui.Run(() =>
             {
                 var main = Ui.Host(new Management_Tables());
@@ -67,6 +68,7 @@ namespace cydavia.Tests
                 {
                     case "TableDesignDialog":
                         Ui.Get<TextBox>(f, "iName").Text = "Compact";
+                        noTableLinks = Ui.Get<LinkLabel>(f, "bCreateAdd").Enabled;
                         Ui.Call(f, "bTable_LinkClicked");
                         Ui.Call(f, "bAddCol_Click");
                         Ui.Get<Button>(f, "bSave").PerformClick();
@@ -79,6 +81,39 @@ namespace cydavia.Tests
                 }
                 return "Yes";
             });
+            Assert.False(noTableLinks);
+        }
+
+        [Fact]
+        public void ADesignsColumnMovesByItsPlaceInTheDesign()
+        {
+            var settings = new Ini();
+            settings.SetList("columns", new[] { "field=name", "field=city" });
+            var design = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddDesign", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", "Ordered" }, { "settings", settings.AsString } });
+            bool firstMovesUp = true;
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bDesign");
+                Ui.Select(Ui.List(main, "DesignList"), "Ordered");
+                Ui.Click(main, "bEdit");
+                main.Close();
+            }, f =>
+            {
+                if (!(f is TableDesignDialog)) return "Yes";
+                var columns = Ui.Get<ListView>(f, "ColList");
+                Ui.Get<TabControl>(f, "Tabs").SelectedTab = Ui.Get<TabPage>(f, "tCols");
+                Ui.Select(columns, "name");
+                firstMovesUp = Ui.Get<ToolStripButton>(f, "bMoveUp").Enabled;
+                Ui.Select(columns, "city");
+                Ui.Get<ToolStripButton>(f, "bMoveUp").PerformClick();
+                Ui.Get<Button>(f, "bSave").PerformClick();
+                return "";
+            });
+            var saved = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "LoadDesign", new Ini { { "sid", Server.Sid }, { "id", design } });
+            Assert.False(firstMovesUp);
+            Assert.Equal(new[] { "city", "name" }, saved.AsIni("settings").AsList("columns").Select(c => new Ini(c)["field"]));
         }
 
         [Fact]
@@ -146,6 +181,26 @@ namespace cydavia.Tests
                 Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == "newsletter");
                 main.Close();
             }, Ui.Yes);
+        }
+
+        [Fact]
+        public void AModuleIsDisabledForOnePortalOnly()
+        {
+            string portal = "Shop";
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Modules());
+                var list = Ui.List(main, "ModuleList");
+                string Group() => list.Items.Cast<ListViewItem>().Single(i => i.Text == "contacts").Group.Header;
+                Ui.Click(main, "bSetPortal");
+                Ui.Select(list, "contacts");
+                Ui.Click(main, "bDisable");
+                Assert.Equal("Disabled", Group());
+                portal = "Main portal";
+                Ui.Click(main, "bSetPortal");
+                Assert.Equal("Enabled", Group());
+                main.Close();
+            }, f => f is SelectPortalDialog ? Choose(f, "PortalList", portal) : "Yes");
         }
 
 
@@ -233,7 +288,7 @@ namespace cydavia.Tests
         }
 
         [Fact]
-        public void FormsAreAddedWithAutomaticFieldsFilteredAndDeleted()
+        public void FormsAreAddedWithAutomaticFieldsDesignedFilteredAndDeleted()
         {
             Ui.Run(() =>
             {
@@ -247,20 +302,29 @@ namespace cydavia.Tests
                 Ui.Wait(800);
                 Assert.Single(Ui.Rows(list), r => r.Contains("Quick add"));
                 var form = (Ini)list.Items[0].Tag;
-                Assert.Equal(new[] { "city", "id", "name" }, form.AsIni("settings").AsList("fields").Select(f => new Ini(f)["field"]).OrderBy(f => f));
+                // The designer lays out every field and adds a label for each.
+                var fields = form.AsIni("settings").AsList("fields").Select(f => new Ini(f)).ToList();
+                Assert.Equal(new[] { "city", "id", "name" }, fields.Select(f => f["field"]).Where(f => !f.StartsWith("label")).OrderBy(f => f));
+                Assert.All(fields, f => Assert.NotEqual("", f["control"]));
                 Ui.Select(list, "Quick add");
                 Ui.Click(main, "bDelete");
                 Assert.Empty(Ui.Rows(list));
                 main.Close();
             }, f =>
             {
+                if (f is FormDesignDialog)
+                {
+                    Ui.Call(f, "DesignerCM_AddAll_Click");
+                    Ui.Get<Button>(f, "bSave").PerformClick();
+                    return "";
+                }
                 if (!(f is FormDialog)) return "Yes";
                 Ui.Get<TextBox>(f, "iName").Text = "Quick add";
                 Ui.Get<ToolStripButton>(f, "bAuto").PerformClick();
+                Ui.Get<ToolStripButton>(f, "bDesigner").PerformClick();
                 Ui.Get<Button>(f, "bSave").PerformClick();
                 return "";
             });
         }
-
     }
 }
