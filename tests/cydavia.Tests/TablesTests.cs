@@ -21,6 +21,22 @@ namespace cydavia.Tests
             return "";
         }
 
+        /// <summary>Adds a design of the addresses table and edits it from the design list; answers its id.</summary>
+        private static string EditNewDesign(string name, string settings, System.Func<Form, string> handler)
+        {
+            var design = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddDesign", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", name }, { "settings", settings } });
+            Ui.Run(() =>
+            {
+                var main = Ui.Host(new Management_Tables());
+                Ui.Select(Ui.List(main, "TableList"), "addresses");
+                Ui.Click(main, "bDesign");
+                Ui.Select(Ui.List(main, "DesignList"), name);
+                Ui.Click(main, "bEdit");
+                main.Close();
+            }, handler);
+            return design;
+        }
+
         [Fact]
         public void TablesAreListedGloballyAndForAPortal()
         {
@@ -89,17 +105,8 @@ namespace cydavia.Tests
         {
             var settings = new Ini();
             settings.SetList("columns", new[] { "field=name", "field=city" });
-            var design = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddDesign", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", "Ordered" }, { "settings", settings.AsString } });
             bool firstMovesUp = true;
-            Ui.Run(() =>
-            {
-                var main = Ui.Host(new Management_Tables());
-                Ui.Select(Ui.List(main, "TableList"), "addresses");
-                Ui.Click(main, "bDesign");
-                Ui.Select(Ui.List(main, "DesignList"), "Ordered");
-                Ui.Click(main, "bEdit");
-                main.Close();
-            }, f =>
+            var design = EditNewDesign("Ordered", settings.AsString, f =>
             {
                 if (!(f is TableDesignDialog)) return "Yes";
                 var columns = Ui.Get<ListView>(f, "ColList");
@@ -227,16 +234,7 @@ namespace cydavia.Tests
         [Fact]
         public void ADesignGetsANewViewFormThatIsEditedInPlace()
         {
-            var design = WebserviceRequest.SendRequestString(WebserviceRequest.GetServiceUri("table"), "AddDesign", new Ini { { "sid", Server.Sid }, { "table", "addresses" }, { "name", "Cards" }, { "settings", "columns=0=field=name" } });
-            Ui.Run(() =>
-            {
-                var main = Ui.Host(new Management_Tables());
-                Ui.Select(Ui.List(main, "TableList"), "addresses");
-                Ui.Click(main, "bDesign");
-                Ui.Select(Ui.List(main, "DesignList"), "Cards");
-                Ui.Click(main, "bEdit");
-                main.Close();
-            }, f =>
+            var design = EditNewDesign("Cards", "columns=0=field=name", f =>
             {
                 if (f is FormDialog)
                 {
