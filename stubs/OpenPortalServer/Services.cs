@@ -169,9 +169,9 @@ namespace cydavia.OpenPortalServer
             // portal servers: passwords are kept encrypted for the account's certificate
             On("portalserver:Server", a =>
             {
-                // An install ends once a list has shown it: the next list shows the server installed.
+                // An install or update ends once a list has shown it: the next list shows the server finished.
                 var list = Store.List(db.All("server"));
-                foreach (var s in db.All("server")) s["installing"] = "0";
+                foreach (var s in db.All("server")) s["installing"] = s["updating"] = "0";
                 return list;
             });
             On("portalserver:UsedNames", a => string.Join("\n", db.All("server").Select(s => s["name"])));

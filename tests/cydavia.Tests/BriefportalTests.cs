@@ -52,6 +52,12 @@ namespace cydavia.Tests
                     Ui.Select(list, "local");
                     Ui.Get<ToolStripMenuItem>(active, button).PerformClick();
                 }
+                // The list after the update shows "local" updating, which can't be deleted; the next shows it finished.
+                Ui.Select(list, "local");
+                Assert.False(Ui.Get<ToolStripMenuItem>(active, "bDelete").Enabled);
+                Ui.Get<ToolStripItem>(active, "bRefersh").PerformClick();
+                Ui.Select(list, "local");
+                Assert.True(Ui.Get<ToolStripMenuItem>(active, "bDelete").Enabled);
                 Ui.Select(list, "nord");
                 Ui.Get<ToolStripMenuItem>(active, "bReset").PerformClick();
                 // Installing anew, it can't be reset again.
@@ -63,7 +69,7 @@ namespace cydavia.Tests
                 main.Close();
             }, Confirm);
             var local = Stored("600");
-            Assert.Equal("1", local["updating"]);
+            Assert.Equal("0", local["updating"]);
             Assert.True(local.AsInt("updated") > 0);
             var nord = Stored("601");
             Assert.Equal("n3wroot", CryptTool.DecryptPassword(nord, WebserviceRequest.AccountId, CryptTool.SelectCertificate(), true, "pwd"));
