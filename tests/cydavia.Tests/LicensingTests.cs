@@ -15,16 +15,25 @@ namespace cydavia.Tests
 
         private static string Enabled(ListView list, string id) => list.Items.Cast<ListViewItem>().Single(i => i.Text == id).SubItems[4].Text;
 
-        [Fact]
-        public void LicencesAreListedSearchedViewedActivatedAndDeactivated()
+        /// <summary>Opens the licence plug-in, hands its control and licence list to the job, and closes it.</summary>
+        private static void Licences(System.Action<Control, ListView> job, System.Func<Form, string> dialogs)
         {
-            string options = null;
             Ui.Run(() =>
             {
                 var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
                 var active = Ui.Active(main);
-                var list = Ui.Get<ListView>(active, "LicenseList");
                 Ui.Wait(1000);
+                job(active, Ui.Get<ListView>(active, "LicenseList"));
+                main.Close();
+            }, dialogs);
+        }
+
+        [Fact]
+        public void LicencesAreListedSearchedViewedActivatedAndDeactivated()
+        {
+            string options = null;
+            Licences((active, list) =>
+            {
                 Assert.Subset(new System.Collections.Generic.HashSet<string>(Ids(list)), new System.Collections.Generic.HashSet<string> { "500", "501", "502" });
                 Ui.Get<ToolStripTextBox>(active, "iQuery").Text = "beispiel";
                 Ui.Wait(1000);
@@ -40,7 +49,6 @@ namespace cydavia.Tests
                 Ui.Get<ToolStripMenuItem>(active, "bDeactivate").PerformClick();
                 Ui.Wait(1000);
                 Assert.Equal("-", Enabled(list, "501"));
-                main.Close();
             }, f =>
             {
                 if (f is PdfmailerLicenseOptionsDialog o) options = o.LicenseOptions;
@@ -53,17 +61,12 @@ namespace cydavia.Tests
         public void ALicenceIsDeletedAfterBothConfirmations()
         {
             int id = WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("form"), "AddData", new Ini { { "sid", Server.Sid }, { "portal", "-1" }, { "form", "412" }, { "data", new Ini { { "company", "Weg GmbH" }, { "options", "[license]\r\nproduct=Free" }, { "cancelled", "0" }, { "created", "1764000000" }, { "expires", "0" } }.AsString } });
-            Ui.Run(() =>
+            Licences((active, list) =>
             {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = Ui.Active(main);
-                var list = Ui.Get<ListView>(active, "LicenseList");
-                Ui.Wait(1000);
                 Ui.Select(list, id.ToString());
                 Ui.Get<ToolStripButton>(active, "bDelete").PerformClick();
                 Ui.Wait(1000);
                 Assert.DoesNotContain(id.ToString(), Ids(list));
-                main.Close();
             }, f =>
             {
                 if (!(f is ConfirmDeleteLicense)) return "Yes";
@@ -93,17 +96,12 @@ namespace cydavia.Tests
         [Fact]
         public void AnEditedLicenceIsSavedWithItsOptionsAndListed()
         {
-            Ui.Run(() =>
+            Licences((active, list) =>
             {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = Ui.Active(main);
-                var list = Ui.Get<ListView>(active, "LicenseList");
-                Ui.Wait(1000);
                 Ui.Select(list, "500");
                 Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
                 Ui.Wait(1000);
                 Assert.Equal("Muster & Co GmbH", list.Items.Cast<ListViewItem>().Single(i => i.Text == "500").SubItems[1].Text);
-                main.Close();
             }, f =>
             {
                 if (!(f is PdfmailerLicenseDialog)) return "Yes";
@@ -120,24 +118,14 @@ namespace cydavia.Tests
         {
             string[] subs = null, users = null;
             int usage = -1;
-            Ui.Run(() =>
+            WithLicence(f =>
             {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = Ui.Active(main);
-                Ui.Wait(1000);
-                Ui.Select(Ui.Get<ListView>(active, "LicenseList"), "500");
-                Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
-                main.Close();
-            }, f =>
-            {
-                if (!(f is PdfmailerLicenseDialog)) return "Yes";
                 subs = Ui.Rows(Ui.Get<ListView>(f, "SubList"));
                 users = Ui.Rows(Ui.Get<ListView>(f, "UserList"));
                 usage = Ui.Get<ListView>(f, "UsageList").Items.Count;
                 Ui.Call(f, "BInit_Click");
                 Ui.Call(f, "BRefreshContract_Click");
-                return null;
-            });
+            }, Ui.Yes);
             Assert.Contains(subs, r => r.StartsWith("510|"));
             Assert.Contains(users, r => r.Contains("anna@example.org"));
             Assert.Equal(1, usage);
@@ -148,17 +136,12 @@ namespace cydavia.Tests
         [Fact]
         public void ANewLicenceForAChosenAccountIsSavedAndListed()
         {
-            Ui.Run(() =>
+            Licences((active, list) =>
             {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = Ui.Active(main);
-                var list = Ui.Get<ListView>(active, "LicenseList");
-                Ui.Wait(1000);
                 Ui.Get<ToolStripButton>(active, "bAdd").PerformClick();
                 Ui.Wait(1000);
                 var row = Ui.Rows(list).Single(r => r.Contains("|Neu & Co|")).Split('|');
                 Assert.Equal(("cydavia PDFMAILER 2", "X"), (row[2], row[4]));
-                main.Close();
             }, f =>
             {
                 if (f is ChooseDialog)
@@ -180,14 +163,10 @@ namespace cydavia.Tests
         /// <summary>Opens licence 500 from the list and hands its dialog to the action.</summary>
         private static void WithLicence(System.Action<Form> action, System.Func<Form, string> others)
         {
-            Ui.Run(() =>
+            Licences((active, list) =>
             {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                var active = Ui.Active(main);
-                Ui.Wait(1000);
-                Ui.Select(Ui.Get<ListView>(active, "LicenseList"), "500");
+                Ui.Select(list, "500");
                 Ui.Get<ToolStripButton>(active, "bEdit").PerformClick();
-                main.Close();
             }, f =>
             {
                 if (f is PdfmailerLicenseDialog d && d.MainLicense == null) { action(f); return null; }
@@ -289,13 +268,7 @@ namespace cydavia.Tests
         [Fact]
         public void ANewLicenceForANewEmailCreatesItsAccount()
         {
-            Ui.Run(() =>
-            {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                Ui.Wait(1000);
-                Ui.Get<ToolStripButton>(Ui.Active(main), "bAdd").PerformClick();
-                main.Close();
-            }, f =>
+            Licences((active, list) => Ui.Get<ToolStripButton>(active, "bAdd").PerformClick(), f =>
             {
                 if (!(f is PdfmailerLicenseDialog)) return "Yes";
                 Ui.Get<TextBox>(f, "iAccount").Text = "neu@example.org";
@@ -312,13 +285,7 @@ namespace cydavia.Tests
         /// <summary>Saves a new Professional licence that opens a portal with the given VAT id.</summary>
         private static void NewPortalLicence(string email, string ustid)
         {
-            Ui.Run(() =>
-            {
-                var main = Ui.Host(new PdfmailerLicensing.PdfmailerLicensing());
-                Ui.Wait(1000);
-                Ui.Get<ToolStripButton>(Ui.Active(main), "bAdd").PerformClick();
-                main.Close();
-            }, f =>
+            Licences((active, list) => Ui.Get<ToolStripButton>(active, "bAdd").PerformClick(), f =>
             {
                 if (f is PortalDataDialog data)
                 {
