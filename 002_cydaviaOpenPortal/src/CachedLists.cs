@@ -35,9 +35,11 @@ namespace cydavia.OpenPortal
         R["sid"] = WebserviceRequest.SessionId;
         // A group id of 0 asks for the full list rather than one group.
         R["gid"] = "0";
-        CachedLists._User = new List<Ini>();
+        // The list is cached only once the request has succeeded, so a failed one is tried again.
+        List<Ini> list = new List<Ini>();
         foreach (string s in WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "Users", R).Values)
-          CachedLists._User.Add(new Ini(s));
+          list.Add(new Ini(s));
+        CachedLists._User = list;
         }
       }
 
@@ -59,9 +61,11 @@ namespace cydavia.OpenPortal
         Ini R = new Ini();
         R["sid"] = WebserviceRequest.SessionId;
         R["gid"] = "0";
-        CachedLists._Groups = new List<Ini>();
+        // The list is cached only once the request has succeeded, so a failed one is tried again.
+        List<Ini> list = new List<Ini>();
         foreach (string s in WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "Groups", R).Values)
-          CachedLists._Groups.Add(new Ini(s));
+          list.Add(new Ini(s));
+        CachedLists._Groups = list;
         }
       }
 
@@ -82,9 +86,11 @@ namespace cydavia.OpenPortal
           return;
         Ini R = new Ini();
         R["sid"] = WebserviceRequest.SessionId;
-        CachedLists._Portals = new List<Ini>();
+        // The list is cached only once the request has succeeded, so a failed one is tried again.
+        List<Ini> list = new List<Ini>();
         foreach (string s in WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("portal"), "Portals", R).Values)
-          CachedLists._Portals.Add(new Ini(s));
+          list.Add(new Ini(s));
+        CachedLists._Portals = list;
         }
       }
 

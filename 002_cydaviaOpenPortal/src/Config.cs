@@ -57,9 +57,9 @@ namespace cydavia.OpenPortal
 
     public static bool Save()
       {
-      // Skips writing when nothing was loaded, or when the configuration is empty and no file
-      // exists yet, so an empty file is never created.
-      if (Config._Current == null || Config._Current.Count < 1 && !System.IO.File.Exists(Config.FileName))
+      // Skips writing when nothing was loaded, when loading failed (the file keeps its settings),
+      // or when the configuration is empty and no file exists yet, so an empty file is never created.
+      if (Config._Current == null || Config.Error || Config._Current.Count < 1 && !System.IO.File.Exists(Config.FileName))
         return true;
       try
         {

@@ -119,8 +119,9 @@ namespace cydavia.OpenPortal
             }
 
           // The size is taken before the new image is created so the bitmap matches the base
-          // control; SizeChanged may already have drawn a fresh image.
+          // control; SizeChanged may already have drawn a fresh image, which is disposed.
           this.Size = value.Size;
+          this.Image?.Dispose();
           this.Image = new Bitmap(this.Width, this.Height);
           this._BaseControl = value;
           this.DrawBaseControl();
@@ -291,7 +292,8 @@ namespace cydavia.OpenPortal
     /// </summary>
     private void Dialog_KeyDown(object sender, KeyEventArgs e)
       {
-      if (!this.Focused || e.Alt)
+      // Without a base control nothing can be resized, as with the mouse.
+      if (!this.Focused || e.Alt || this.BaseControl == null)
         return;
 
       // The keyboard reuses MoveControl with a temporary action and puts the mouse action back
@@ -364,10 +366,10 @@ namespace cydavia.OpenPortal
       this.RedrawTimer.Stop();
       Point P1 = this.StartMouseLocation;
       Point P2 = Cursor.Position;
-      // The drag distance is rounded up to a multiple of GRID_SIZE, so every move snaps to the
-      // grid; with a start of 100 and the cursor at 87 the difference 13 gives ceil(1.625)*8 = 16.
-      int moveX = (int)Math.Ceiling((double)(P1.X - P2.X) / DesignAbleControl.GRID_SIZE) * DesignAbleControl.GRID_SIZE;
-      int moveY = (int)Math.Ceiling((double)(P1.Y - P2.Y) / DesignAbleControl.GRID_SIZE) * DesignAbleControl.GRID_SIZE;
+      // The drag distance is cut to whole multiples of GRID_SIZE in either direction, so every move
+      // snaps to the grid; with a start of 100 and the cursor at 87 the difference 13 gives 8.
+      int moveX = (int)Math.Truncate((double)(P1.X - P2.X) / DesignAbleControl.GRID_SIZE) * DesignAbleControl.GRID_SIZE;
+      int moveY = (int)Math.Truncate((double)(P1.Y - P2.Y) / DesignAbleControl.GRID_SIZE) * DesignAbleControl.GRID_SIZE;
 
       // A snapped step smaller than the current grid size is ignored, so when aligned with another
       // element (grid 12) a single 8 pixel step is swallowed and the mouse has to travel 16 before
@@ -535,8 +537,9 @@ namespace cydavia.OpenPortal
             y -= moveY;
           break;
 
-        // Without a mouse action nothing is changed, and ResumeLayout is not reached on this path.
+        // Without a mouse action nothing is changed.
         default:
+          this.ResumeLayout(false);
           return;
         }
 
@@ -547,7 +550,7 @@ namespace cydavia.OpenPortal
         this.BaseControl.Size = new Size(w, h);
         this.Size = this.BaseControl.Size;
         if (this.Width != w)
-          x -= (w - this.Width);
+          x += (w - this.Width);
         if (this.Height != h)
           y += (h - this.Height);
         }
@@ -571,7 +574,8 @@ namespace cydavia.OpenPortal
       if (this.Focused)
         {
         using (Graphics G = Graphics.FromImage(this.Image))
-          G.DrawRectangle(new Pen(Color.Red, 2f), new Rectangle(Point.Empty, this.Size));
+        using (Pen P = new Pen(Color.Red, 2f))
+          G.DrawRectangle(P, new Rectangle(Point.Empty, this.Size));
         }
       this.Invalidate();
       }

@@ -308,6 +308,11 @@ namespace cydavia.OpenPortal
                 Ini control = new Ini();
                 control["control"] = "label";
                 x.SetIni("control", control);
+                // The label gets a free name and joins the fields, so that Save stores it.
+                int z = 1;
+                while (this.Fields.ContainsKey("label" + z.ToString())) z++;
+                x["field"] = "label" + z.ToString();
+                this.Fields[x["field"]] = x;
                 FormDesignDialog.CreateControlInfo(x, this.Data, ref y);
                 c = FormDesignDialog.CreateControl(this.Form, x, this.Data, this);
             }
@@ -337,7 +342,6 @@ namespace cydavia.OpenPortal
         private void c_DoubleClick (object sender, EventArgs e) {
             Control c = sender as Control;
             Ini field = c.Tag as Ini;
-            Ini control = field.AsIni("control");
             using (FormFieldDialog dialog = new FormFieldDialog(field, this.Table, this.TableFields, this.Portal)) {
                 dialog.ShowDialog();
                 if (dialog.Cancelled) {
@@ -348,8 +352,9 @@ namespace cydavia.OpenPortal
                 FormDesignDialog.CreateControlInfo(field, this.Data, ref y);
                 Ini x = field.AsIni("control");
                 // CreateControlInfo reset the location to the default column at y=0. Restore the
-                // position the user had placed the control at before editing.
-                x["location"] = control["location"];
+                // position the user had placed the control at, relative to the unscrolled content.
+                x["location"] = (c.Location.X - this.Elements.AutoScrollPosition.X).ToString() + ";" + (c.Location.Y - this.Elements.AutoScrollPosition.Y).ToString();
+                c.Dispose();
                 field.SetIni("control", x);
                 c = FormDesignDialog.CreateControl(this.Form, field, this.Data, this);
                 if (c == null) {
@@ -387,7 +392,10 @@ namespace cydavia.OpenPortal
                 if (dialog.Cancelled) {
                     return;
                 }
-                // Dictionary.Add throws when a field with the same name already exists.
+                if (this.Fields.ContainsKey(dialog.Field["field"])) {
+                    MessageBox.Show("A field named \"" + dialog.Field["field"] + "\" already exists.", "Field error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 this.Fields.Add(dialog.Field["field"], dialog.Field);
                 int y = 0;
                 FormDesignDialog.CreateControlInfo(dialog.Field, this.Data, ref y);
@@ -433,8 +441,9 @@ namespace cydavia.OpenPortal
                 c.DoubleClick += this.c_DoubleClick;
                 this.Elements.Controls.Add(c);
             }
-            // The dialog only grows when the generated layout is taller than the current window.
-            if (height > this.Size.Height) {
+            // The dialog only grows when the generated layout and the button panel are taller than
+            // the current window.
+            if (height + FormDesignDialog.INITIAL_HEIGHT > this.Size.Height) {
                 this.Size = new Size(this.Width, height + FormDesignDialog.INITIAL_HEIGHT);
             }
         }
@@ -461,9 +470,9 @@ namespace cydavia.OpenPortal
                     CheckBox cb = new CheckBox();
                     cb.Checked = data[field["field"]] == "1";
                     cb.Text = field["label"];
-                    // Checkboxes stay enabled unless the form is a View outside design mode. In
-                    // that case they are enabled only when the field is not read-only.
-                    cb.Enabled = designer || form["type"] != "View" ? true : field["readonly"] != "1";
+                    // Checkboxes stay enabled in design mode; elsewhere they are enabled only when
+                    // the field is not read-only.
+                    cb.Enabled = designer || field["readonly"] != "1";
                     c = cb;
                     break;
                 case "textbox":

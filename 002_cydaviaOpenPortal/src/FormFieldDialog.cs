@@ -86,7 +86,7 @@ namespace cydavia.OpenPortal
                 switch (iType.SelectedIndex) {
                     // Boolean
                     case 0: 
-                        iRegex.Text = "/^[1|0]?$/";
+                        iRegex.Text = "/^[10]?$/";
                         return;
                     // String = 1, LongText = 2, Select = 3, Navigation = 4, Caption = 5, Notice = 6, Link = 7, Password = 8, Label = 9
                     default: {

@@ -210,6 +210,8 @@ namespace cydavia.OpenPortal
         // Reloads the created group so that Group holds the id the server assigned, which the
         // membership calls below need.
         this.Group.AsString = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadGroup", ini1).AsString;
+        // The group exists now: saving again after a failure below updates it.
+        this.NewGroup = false;
       }
       else if (this.iName.Text != this.OriginalGroup["name"])
       {

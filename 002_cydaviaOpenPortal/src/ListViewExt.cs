@@ -61,6 +61,8 @@ namespace cydavia.OpenPortal
 
     public void SetGroupCollapse(ListViewExt.GroupState state)
     {
+      // States of groups that were removed are dropped, so the count matches the groups again.
+      this.GroupCollapseStates.Clear();
       for (int i = 0; i < this.Groups.Count; ++i)
         this.SetGroupCollapse(i, state);
     }

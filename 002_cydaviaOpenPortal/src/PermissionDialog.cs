@@ -161,14 +161,14 @@ namespace cydavia.OpenPortal {
         }
         /// <summary>
         /// Adds the id once only. For example, "3,7" with 9 granted becomes "3,7,9", and a missing
-        /// key becomes just "9".
+        /// key or an empty list left by a revoke becomes just "9".
         /// </summary>
         public void GrantPermission(Ini obj,string perm) {
             var p=GetPermission(perm);
             if(p==null) return;
             if(IsUser(obj)) {
                 if(Object.ContainsKey("permission_users_"+p["id"])) {
-                    var users=new List<string>(Object["permission_users_"+p["id"]].Split(",".ToCharArray()));
+                    var users=new List<string>(Object["permission_users_"+p["id"]].Split(",".ToCharArray(),StringSplitOptions.RemoveEmptyEntries));
                     if(!users.Contains(obj["id"])) users.Add(obj["id"]);
                     Object["permission_users_"+p["id"]]=string.Join(",",users);
                 } else {
@@ -176,7 +176,7 @@ namespace cydavia.OpenPortal {
                 }
             } else {
                 if(Object.ContainsKey("permission_groups_"+p["id"])) {
-                    var groups=new List<string>(Object["permission_groups_"+p["id"]].Split(",".ToCharArray()));
+                    var groups=new List<string>(Object["permission_groups_"+p["id"]].Split(",".ToCharArray(),StringSplitOptions.RemoveEmptyEntries));
                     if(!groups.Contains(obj["id"])) groups.Add(obj["id"]);
                     Object["permission_groups_"+p["id"]]=string.Join(",",groups);
                 } else {

@@ -257,7 +257,7 @@ namespace cydavia.OpenPortal {
                             itm.Text = col["caption"];
                             switch (col["align"]) {
                                 case "right":
-                                case "0":
+                                case "1":
                                     itm.TextAlign = HorizontalAlignment.Right;
                                     break;
                                 case "center":
@@ -486,9 +486,9 @@ namespace cydavia.OpenPortal {
         void BACL_Click(object sender, EventArgs e) {
             Ini data = ListView.SelectedItems[0].Tag as Ini;
             Ini d2 = new Ini();
-            d2["sid"] = WebserviceRequest.SessionId;
+            d2["sid"] = GetSessionId();
             d2["oid"] = data["_aclid"];
-            Ini ret = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("acl"), "LoadObject", d2);
+            Ini ret = WebserviceRequest.SendRequestIni(GetURI() + "service/acl.php", "LoadObject", d2);
             if (ret.Count < 1) {
                 MessageBox.Show("Failed to load the ACL object.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -94,9 +94,9 @@ namespace cydavia.OpenPortal
             get => _ReloadTimer?.Interval ?? 0;
             set
             {
-                // A negative interval removes the timer, which turns off time-based cache expiry.
-                // A value of 0 keeps the timer but still counts as no expiry.
-                if (value < 0)
+                // A negative or zero interval removes the timer, which turns off time-based cache
+                // expiry.
+                if (value <= 0)
                 {
                     if (_ReloadTimer != null)
                     {
@@ -249,17 +249,20 @@ namespace cydavia.OpenPortal
             // returned.
             if (TableDesign < 1 || RecordSelection < 1) return 0;
 
+            // The task keeps to the page it was started for, even when Page changes meanwhile.
+            int page = Page;
+            Task task, own = null;
             lock (TL)
             {
                 // Only one load task exists per page number. A second call for the same page waits
                 // on the running task and does not send another request.
-                if (!_LoadingTasks.ContainsKey(Page)) _LoadingTasks[Page] = Task.Run(() =>
+                if (!_LoadingTasks.ContainsKey(page)) own = _LoadingTasks[page] = Task.Run(() =>
                 {
                     // Unless force is set, there is no request when the current response already
                     // holds this page.
-                    if (!force && LastResponse != null && Page == LastResponse.AsInt("page"))
+                    if (!force && LastResponse != null && page == LastResponse.AsInt("page"))
                     {
-                        _LoadingTasks.Remove(Page);
+                        lock (TL) _LoadingTasks.Remove(page);
                         return;
                     }
 
@@ -271,10 +274,10 @@ namespace cydavia.OpenPortal
                         // interval is below 1 ms. Otherwise it is used only while it is younger
                         // than ReloadInterval. For example, with a 60000 ms interval, a page
                         // cached 30 s ago is served from the cache.
-                        if (cache != null && cache.ContainsKey(Page) && (ReloadInterval < 1 || (DateTime.Now - cache[Page].Updated).TotalMilliseconds < ReloadInterval))
+                        if (cache != null && cache.ContainsKey(page) && (ReloadInterval < 1 || (DateTime.Now - cache[page].Updated).TotalMilliseconds < ReloadInterval))
                         {
-                            LastResponse = cache[Page].Data;
-                            _LoadingTasks.Remove(Page);
+                            LastResponse = cache[page].Data;
+                            _LoadingTasks.Remove(page);
                             OnDataAvailable();
                             HandlePreCache();
                             return;
@@ -285,12 +288,12 @@ namespace cydavia.OpenPortal
 
                     // When QueryColumn is null, the query column comes from the previous response,
                     // so the column the server chose carries over to later requests.
-                    Ini data = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "LoadData", new Ini(new Dictionary<string, string>() { { "sid", WebserviceRequest.SessionId }, { "portal", Portal.ToString() }, { "tsid", TableDesign.ToString() }, { "rsid", RecordSelection.ToString() }, { "query", Query ?? "" }, { "queryColumn", QueryColumn ?? (string.IsNullOrEmpty(LastResponse?["querycolumn"]) ? "" : LastResponse["querycolumn"]) }, { "order", Order ?? "" }, { "orderdirection", OrderDirection == OrderDirectionEnum.Ascending ? "0" : "1" }, { "page", Page.ToString() }, { "pagelimit", PageLimit.ToString() }, { "pagecount", PageCount.ToString() }, { "add", AddParam.AsString } }));
+                    Ini data = WebserviceRequest.SendRequestIni(WebserviceRequest.GetServiceUri("table"), "LoadData", new Ini(new Dictionary<string, string>() { { "sid", WebserviceRequest.SessionId }, { "portal", Portal.ToString() }, { "tsid", TableDesign.ToString() }, { "rsid", RecordSelection.ToString() }, { "query", Query ?? "" }, { "queryColumn", QueryColumn ?? (string.IsNullOrEmpty(LastResponse?["querycolumn"]) ? "" : LastResponse["querycolumn"]) }, { "order", Order ?? "" }, { "orderdirection", OrderDirection == OrderDirectionEnum.Ascending ? "0" : "1" }, { "page", page.ToString() }, { "pagelimit", PageLimit.ToString() }, { "pagecount", PageCount.ToString() }, { "add", AddParam.AsString } }));
 
                     if (data == null || data.Count < 1)
                     {
                         OnLoadError();
-                        _LoadingTasks.Remove(Page);
+                        lock (TL) _LoadingTasks.Remove(page);
                         return;
                     }
 
@@ -302,33 +305,37 @@ namespace cydavia.OpenPortal
                         // page may be out of date. The whole cache is dropped, not just this page.
                         // oldHits is -1 when there was no previous response, and then the cache is
                         // kept.
-                        if (oldHits > -1 && TotalHits != oldHits)
-                            cache.Clear();
-
                         lock (TL)
                         {
-                            if (cache.ContainsKey(Page))
+                            if (oldHits > -1 && TotalHits != oldHits)
+                                cache.Clear();
+
+                            if (cache.ContainsKey(page))
                             {
-                                cache[Page].Data = data;
+                                cache[page].Data = data;
                             }
                             else
                             {
-                                cache[Page] = new TableServiceCache(data);
+                                cache[page] = new TableServiceCache(data);
                             }
                         }
                     }
                                             
                     OnDataAvailable();
-                    _LoadingTasks.Remove(Page);
+                    lock (TL) _LoadingTasks.Remove(page);
 
                     HandlePreCache();
                 });
+                _LoadingTasks.TryGetValue(page, out task);
             }
 
             // Wait outside the lock so the task can take TL itself. If the task has already
             // finished and removed itself, there is nothing to wait for.
-            if (_LoadingTasks.TryGetValue(Page, out Task task))
-                task.Wait();
+            task?.Wait();
+            // A task of Load(page, false), such as pre-caching, only fills the cache: the page is
+            // loaded again from there, so that it becomes the response and is announced.
+            if (task != null && task != own && LastResponse?.AsInt("page") != page)
+                return Load(force);
 
             // Returns the total hit count, or 0 when no response has been loaded yet.
             return LastResponse != null ? TotalHits : 0;
@@ -375,11 +382,12 @@ namespace cydavia.OpenPortal
                     }
                     else if (cache != null)
                     {
-                        if (oldHits > -1 && TotalHits != oldHits)
-                            cache.Clear();
-
                         lock (TL)
                         {
+                            // The reply's own hit count tells whether rows were added or removed.
+                            if (oldHits > -1 && res.AsInt("hits") != oldHits)
+                                cache.Clear();
+
                             if (cache.ContainsKey(page))
                             {
                                 cache[page].Data = res;
@@ -391,11 +399,13 @@ namespace cydavia.OpenPortal
                         }
                     }
 
-                    _LoadingTasks.Remove(page);
+                    lock (TL) _LoadingTasks.Remove(page);
                 });
             }
 
-            if (_LoadingTasks.TryGetValue(page, out Task task))
+            Task task;
+            lock (TL) _LoadingTasks.TryGetValue(page, out task);
+            if (task != null)
             {
                 task.Wait();
                 // If the fetch failed or was served from elsewhere, fall back to LastResponse. The
@@ -415,8 +425,9 @@ namespace cydavia.OpenPortal
         {
             lock (TL)
             {
-                // Only one pre-cache task is ever created. It is never cleared, so later calls
-                // return the same task, and after it finishes no further pre-caching starts.
+                // Only one pre-cache task runs at a time: later calls return the running task, and
+                // a finished one is replaced by a new one.
+                if (_PreCacheTask != null && _PreCacheTask.IsCompleted) _PreCacheTask = null;
                 return _PreCacheTask ?? (_PreCacheTask = Task.Run(() =>
                 {
                     if (!UseCache || !PreCache) return;
@@ -507,7 +518,9 @@ namespace cydavia.OpenPortal
             // Running loads and pre-caching must finish before the state is cleared, or they could
             // write an old response back.
             _PreCacheTask?.Wait();
-            Task.WaitAll(new List<Task>(_LoadingTasks.Values).ToArray());
+            Task[] loading;
+            lock (TL) loading = new List<Task>(_LoadingTasks.Values).ToArray();
+            Task.WaitAll(loading);
             lock (TL)
             {
                 _AddForm = null;
@@ -528,9 +541,9 @@ namespace cydavia.OpenPortal
         public int Add(Ini rec)
         {
             int i = WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("form"), "AddData", new Ini(new Dictionary<string, string>() { { "sid", WebserviceRequest.SessionId }, { "portal", Portal.ToString() }, { "form", AddFormId.ToString() }, { "data", rec.AsString } }));
-            // After a successful add, the current page is refreshed. Load skips the request unless
-            // the page changed, the cache has expired, or force is set.
-            if (i > 0) Load();
+            // After a successful add, the cached pages are dropped and the current page is loaded
+            // again.
+            if (i > 0) { lock (TL) _Cache?.Clear(); Load(true); }
 
             return i;
         }
@@ -539,7 +552,7 @@ namespace cydavia.OpenPortal
         public int Delete(int[] ids)
         {
             int i = WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("table"), "DeleteData", new Ini(new Dictionary<string, string>() { { "sid", WebserviceRequest.SessionId }, { "portal", Portal.ToString() }, { "tdid", TableDesign.ToString() }, { "rsid", RecordSelection.ToString() }, { "ids", string.Join(",", ids) }, {"add", AddParam.AsString } }));
-            if (i > 0) Load();
+            if (i > 0) { lock (TL) _Cache?.Clear(); Load(true); }
 
             return i;
         }
@@ -548,7 +561,7 @@ namespace cydavia.OpenPortal
         public bool Update(Ini rec)
         {
             bool result = WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("form"), "UpdateData", new Ini(new Dictionary<string, string>() { { "sid", WebserviceRequest.SessionId }, { "portal", Portal.ToString() }, { "form", EditFormId.ToString() }, { "data", rec.AsString } }));
-            if (result) Load();
+            if (result) { lock (TL) _Cache?.Clear(); Load(true); }
 
             return result;
         }
@@ -575,7 +588,9 @@ namespace cydavia.OpenPortal
             }
 
             _PreCacheTask?.Wait();
-            Task.WaitAll(new List<Task>(_LoadingTasks.Values).ToArray());
+            Task[] loading;
+            lock (TL) loading = new List<Task>(_LoadingTasks.Values).ToArray();
+            Task.WaitAll(loading);
         }
         #endregion
     }

@@ -38,6 +38,8 @@ namespace cydavia.OpenPortal
                         d[el.GetAttribute("name")] = el.GetAttribute("checked") == "True" ? el.GetAttribute("value") : "";
                         break;
                     case "select":
+                    case "select-one":
+                    case "select-multiple":
                         foreach (HtmlElement elo in el.GetElementsByTagName("option"))
                             if (elo.GetAttribute("selected") == "True")
                             {
@@ -304,11 +306,17 @@ namespace cydavia.OpenPortal
             try
             {
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-                    foreach (Type at in a.GetTypes())
-                        if (!at.IsAbstract && !at.IsInterface)
+                {
+                    Type[] types;
+                    // An assembly with types that can't be loaded still offers the others.
+                    try { types = a.GetTypes(); }
+                    catch (ReflectionTypeLoadException ex) { Debug("Error loading types of " + a.FullName + ": " + ex.Message); types = ex.Types; }
+                    foreach (Type at in types)
+                        if (at != null && !at.IsAbstract && !at.IsInterface)
                             foreach (Type at2 in at.GetInterfaces())
                                 if (at2 == t)
                                     rv.Add(at);
+                }
             }
             catch (Exception ex)
             {

@@ -22,6 +22,26 @@ namespace cydavia.Tests
             Assert.Equal("1", table["designs"]);
             Assert.Equal("41", table["aclid"]);
             Assert.Equal("anna@example.org", CachedLists.GetUserByAid(1002)["email"]);
+            // A list that failed to load is asked for again.
+            var uri = WebserviceRequest.BaseURI;
+            WebserviceRequest.BaseURI = "http://127.0.0.1:1/";
+            Assert.ThrowsAny<System.Net.WebException>(() => CachedLists.User = null);
+            WebserviceRequest.BaseURI = uri;
+            Assert.Contains(CachedLists.User, u => u["email"] == "anna@example.org");
+        }
+
+        [Fact]
+        public void TableServiceHelperShowsEachAddUpdateAndDelete()
+        {
+            var helper = new TableServiceHelper { Portal = 20, TableDesign = 70, RecordSelection = 80, PageLimit = 10, Query = "Erfurt", ReloadInterval = 0 };
+            Assert.Equal(0, helper.Load());
+            Assert.True(helper.Add(new Ini { { "name", "Eva Roth" }, { "city", "Erfurt" } }) > 0);
+            var row = helper.RowObjects.Single();
+            row["name"] = "Eva Neu";
+            Assert.True(helper.Update(row));
+            Assert.Equal("Eva Neu", helper.RowObjects.Single()["name"]);
+            Assert.Equal(1, helper.Delete(new[] { row.AsInt("id") }));
+            Assert.Equal(0, helper.TotalHits);
         }
 
         [Fact]

@@ -61,6 +61,23 @@ namespace cydavia.Tests
         }
 
         [Fact]
+        public void ListViewExtGroupsCollapseAndExpandAfterAGroupIsRemoved()
+        {
+            Ui.Run(() =>
+            {
+                using (var list = new ListViewExt())
+                {
+                    list.Groups.Add("a", "A");
+                    list.Groups.Add("b", "B");
+                    list.SetGroupCollapse();
+                    list.Groups.RemoveAt(1);
+                    Assert.True(list.ToggleGroupCollapsed(0));
+                    Assert.False(list.ToggleGroupCollapsed(0));
+                }
+            });
+        }
+
+        [Fact]
         public void FormFieldRegexAndTypeHelpers()
         {
             Assert.Equal("a|b", FormFieldDialog.GetRegex("/a|b/").ToString());

@@ -223,12 +223,44 @@ namespace cydavia.Tests
             {
                 using (var designer = Ui.Shown(new FormDesignDialog(form, new Ini(), CachedLists.GetTable("addresses"), null, null, true)))
                 {
-                    var control = Ui.Get<Panel>(designer, "Elements").Controls["name"];
+                    var elements = Ui.Get<Panel>(designer, "Elements").Controls;
+                    var control = elements["name"];
                     Assert.IsType<DesignAbleControl>(control);
+                    // A field edited after it was moved stays where it was moved to.
+                    control.Location = new System.Drawing.Point(40, 80);
                     Ui.Call(designer, "c_DoubleClick", control, System.EventArgs.Empty);
+                    Assert.Equal(new System.Drawing.Point(40, 80), elements["name"].Location);
+                    Assert.True(control.IsDisposed);
+                    // A second field of the same name is refused; a label made from the menu is saved.
+                    Ui.Call(designer, "DesignerCM_Add_Click");
+                    Assert.Equal(new[] { "Field error: A field named \"name\" already exists." }, Ui.Boxes);
+                    Ui.Call(designer, "item_Click", new ToolStripButton("Label"), System.EventArgs.Empty);
+                    Ui.Get<Button>(designer, "bSave").PerformClick();
                 }
-            }, f => { opened = f.GetType().Name; return null; });
+            }, f =>
+            {
+                opened = opened ?? f.GetType().Name;
+                if (!(f is FormFieldDialog)) return null;
+                Ui.Get<ComboBox>(f, "iField").Text = "name";
+                Ui.Get<TextBox>(f, "iLabel").Text = "Name";
+                return "Save";
+            });
             Assert.Equal("FormFieldDialog", opened);
+            var saved = form.AsIni("settings").AsList("fields").Select(f => new Ini(f)).ToList();
+            Assert.Equal(new[] { "name", "label1" }, saved.Select(f => f["field"]));
+            Assert.Equal("40;80", saved[0].AsIni("control")["location"]);
+        }
+
+        [Fact]
+        public void AReadOnlyCheckboxOfAnEditFormCantBeChanged()
+        {
+            var form = new Ini { { "type", "Edit" } };
+            form.SetIni("settings", new Ini { ["fields"] = new Ini { { "0", new Ini { { "field", "active" }, { "type", "Boolean" }, { "readonly", "1" } }.AsString } }.AsString });
+            Ui.Run(() =>
+            {
+                using (var dialog = new FormDesignDialog(form, new Ini { { "active", "1" } }))
+                    Assert.False(Ui.Get<Panel>(dialog, "Elements").Controls["active"].Enabled);
+            });
         }
 
         [Fact]
