@@ -210,7 +210,7 @@ namespace cydavia.OpenPortal
 
 		/// <summary>
 		/// Builds a dictionary keyed by group name, so of two groups with the same name the later
-		/// one wins. Returns null after showing any exception.
+		/// one wins. Returns an empty dictionary after showing any exception.
 		/// </summary>
 		public static Dictionary<string, Ini> ReloadGroupData()
 		{
@@ -225,7 +225,7 @@ namespace cydavia.OpenPortal
 			{
 				MessageBox.Show(ex.ToString(), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			return null;
+			return new Dictionary<string, Ini>();
 		}
 	}
 }

@@ -398,14 +398,12 @@ namespace cydavia.OpenPortal
         }
 
         /// <summary>
-        /// Confirmation is asked only in global scope; with a portal chosen the request is sent
-        /// without a prompt. Uninstall sends no portal, so it always affects the module on the
-        /// server.
+        /// Confirmation is always asked: uninstall sends no portal, so it always affects the
+        /// module on the server, even with a portal chosen.
         /// </summary>
         private void bUninstall_Click(object sender, EventArgs e)
         {
-            // Check if global
-            if (Portal == null && MessageBox.Show("Do you really want to uninstall the module?", "Uninstall module", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show("Do you really want to uninstall the module?", "Uninstall module", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
             // Initialize

@@ -24,11 +24,11 @@ namespace cydavia.OpenPortal
       this.Designs = new List<Ini>();
       InitializeComponent();
 
-      // Columns 1, 9 and 10 sort as integers; all other columns sort as text. Column 9 holds only
-      // "X" or "-", so integer sorting gives it no numeric order.
+      // Columns 1 and 10 sort as integers; all other columns sort as text. Column 9 holds only
+      // "X" or "-", so it sorts as text too.
       this.DesignList.ListViewItemSorter = new ListViewSort(this.DesignList, 0, SortOrder.Ascending, new Dictionary<int, ListViewSort.ColumnType>() {
         { 1, ListViewSort.ColumnType.Numeric },
-        { 9, ListViewSort.ColumnType.Numeric },
+        { 9, ListViewSort.ColumnType.String },
         { 10, ListViewSort.ColumnType.Numeric }
       });
       this.Split.Panel2Collapsed = true;

@@ -512,7 +512,8 @@ namespace cydavia.OpenPortal
             {
                 MessageBox.Show(err.ToString(), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return null;
+            // An empty list, so that the list can be shown until the next reload.
+            return new Dictionary<string, Ini>();
         }
 
         /// <summary> 

@@ -221,6 +221,8 @@ namespace cydavia.OpenPortal
 					// receives the created portal.
 					Portal.AsString = portal.AsString;
 					OriginalPortal = new Ini(Portal.AsString);
+					// The portal exists now: saving again after a failure below doesn't add another.
+					NewPortal = false;
 					// The selector loops set "id" per selector.
 					req["id"] = null;
 				} catch (Exception ex) {
@@ -245,38 +247,43 @@ namespace cydavia.OpenPortal
 					return;
 				}
 			}
-			foreach (Ini sel in RemoveSel) {
-				req["id"] = sel["id"];
-				if (!WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("portal"), "DeletePortalSelector", req)) {
-					MessageBox.Show("Failed to delete selector #" + sel["id"] + " \"" + sel["domain"] + "/" + sel["path"] + "\" (unknown error).",
-					                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-					return;
+			try {
+				foreach (Ini sel in RemoveSel) {
+					req["id"] = sel["id"];
+					if (!WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("portal"), "DeletePortalSelector", req)) {
+						MessageBox.Show("Failed to delete selector #" + sel["id"] + " \"" + sel["domain"] + "/" + sel["path"] + "\" (unknown error).",
+						                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
 				}
-			}
-			foreach (Ini sel in UpdateSel) {
-				// A selector that was edited and then marked for deletion is only deleted.
-				if (RemoveSel.Contains(sel)) continue;
-				req["id"] = sel["id"];
-				req["path"] = sel["path"];
-				req["domain"] = sel["domain"];
-				if (!WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("portal"), "UpdatePortalSelector", req)) {
-					MessageBox.Show("Failed to update selector #" + sel["id"] + " \"" + sel["domain"] + "/" + sel["path"] + "\" (unknown error).",
-					                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-					return;
+				foreach (Ini sel in UpdateSel) {
+					// A selector that was edited and then marked for deletion is only deleted.
+					if (RemoveSel.Contains(sel)) continue;
+					req["id"] = sel["id"];
+					req["path"] = sel["path"];
+					req["domain"] = sel["domain"];
+					if (!WebserviceRequest.SendRequestBool(WebserviceRequest.GetServiceUri("portal"), "UpdatePortalSelector", req)) {
+						MessageBox.Show("Failed to update selector #" + sel["id"] + " \"" + sel["domain"] + "/" + sel["path"] + "\" (unknown error).",
+						                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
 				}
-			}
-			// AddPortalSelector is keyed by the portal id in "pid", so the leftover selector id is
-			// cleared.
-			req["id"] = null;
-			req["pid"] = Portal["id"];
-			foreach (Ini sel in AddSel) {
-				req["path"] = sel["path"];
-				req["domain"] = sel["domain"];
-				if (WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("portal"), "AddPortalSelector", req) < 1) {
-					MessageBox.Show("Failed to add selector \"" + sel["domain"] + "/" + sel["path"] + "\" (unknown error).",
-					                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-					return;
+				// AddPortalSelector is keyed by the portal id in "pid", so the leftover selector id is
+				// cleared.
+				req["id"] = null;
+				req["pid"] = Portal["id"];
+				foreach (Ini sel in AddSel) {
+					req["path"] = sel["path"];
+					req["domain"] = sel["domain"];
+					if (WebserviceRequest.SendRequestInt(WebserviceRequest.GetServiceUri("portal"), "AddPortalSelector", req) < 1) {
+						MessageBox.Show("Failed to add selector \"" + sel["domain"] + "/" + sel["path"] + "\" (unknown error).",
+						                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
 				}
+			} catch (Exception ex) {
+				MessageBox.Show(ex.ToString(), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 			// Reached only after every queued change was accepted.
 			Cancelled = false;

@@ -243,8 +243,8 @@ namespace cydavia.OpenPortal
 		/// </summary>
 		private void iCanSelect_CheckedChanged(object sender, EventArgs e)
 		{
-			SetButtons();
 			iCanMultiSelect.Enabled = iCanSelect.Checked;
+			SetButtons();
 		}
 
 		private void bSetAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -27,6 +27,30 @@ namespace cydavia.Tests
         }
 
         [Fact]
+        public void UserAndGroupListsOpenEmptyWithoutTheServerAndRefreshLater()
+        {
+            var uri = WebserviceRequest.BaseURI;
+            WebserviceRequest.BaseURI = "http://127.0.0.1:1/";
+            Assert.ThrowsAny<System.Net.WebException>(() => CachedLists.User = null);
+            Assert.ThrowsAny<System.Net.WebException>(() => CachedLists.Groups = null);
+            Ui.Run(() =>
+            {
+                var users = Ui.Host(new Management_User());
+                var groups = Ui.Host(new Management_Groups());
+                Assert.Empty(Ui.Rows(Ui.List(users, "UserList")));
+                Assert.Empty(Ui.Rows(Ui.List(groups, "GroupList")));
+                WebserviceRequest.BaseURI = uri;
+                Ui.Click(users, "bRefresh");
+                Ui.Click(groups, "bRefresh");
+                Assert.Contains(Ui.Rows(Ui.List(users, "UserList")), r => r.Contains("anna@example.org"));
+                Assert.Contains("Editors", Ui.Rows(Ui.List(groups, "GroupList")));
+                users.Close();
+                groups.Close();
+            });
+            Assert.Contains(Ui.Boxes, b => b.StartsWith("Exception: System.Net.WebException"));
+        }
+
+        [Fact]
         public void AUserAddedOrEditedInTheDialogIsListedAtOnce()
         {
             Ui.Run(() =>
