@@ -261,7 +261,7 @@ namespace cydavia.PdfmailerLicensing
 							iUpdateNotification.Enabled = false;
 							iVersion.Enabled = false;
 
-							iHaveType.Checked = License.ContainsKey("type");
+							iHaveType.Checked = license.ContainsKey("type");
 							if (license.ContainsKey("type"))
 							{
 								iType.Enabled = true;
@@ -776,7 +776,7 @@ namespace cydavia.PdfmailerLicensing
 			bool partner = Plugin.IsPartner;
 			bool tpartner = partner && Plugin.IsTPartner;
 
-			bChooseAccount.Enabled = !partner;
+			bChooseAccount.Enabled = IsNewLicense && !IsSubLicense && !partner;
 			// Portal and server are alternatives for a new main licence. Once one is set, the
 			// button to choose the other is disabled.
 			bChoosePortal.Enabled = (tpartner || !partner) && (IsNewLicense && !IsSubLicense) && !hasServer;

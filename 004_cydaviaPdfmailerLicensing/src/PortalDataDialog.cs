@@ -198,7 +198,8 @@ namespace cydavia.PdfmailerLicensing
 			// Text fields are overwritten on every import, even when the source lacks the key.
 			// Combo boxes below keep their selection when the key is absent.
 			iUstId.Text = conf["ustid"];
-			iCompany.Text = conf["company"];
+			// A private-only dialog keeps its locked company "Privat".
+			if (iCompany.Enabled) iCompany.Text = conf["company"];
 			iStr.Text = conf["street"];
 			iZip.Text = conf["zip"];
 			iCity.Text = conf["city"];
@@ -281,8 +282,8 @@ namespace cydavia.PdfmailerLicensing
 				conf["greeting"] = conf["greeting"].ToLower();
 				// "none" blocks the gender guess for a generic greeting. Line 252 then removes it,
 				// because it is neither "0" nor "1".
-				if (conf["greeting"].Contains("damen") || conf["greeting"].Contains("damen")) conf["salutation"] = "none";
-				if (conf["salutation"] != "none") conf["salutation"] = conf["greeting"].Contains("frau") || conf["greeting"].Contains("mis") || conf["greeting"].Contains("mrs") ? "1" : "0";
+				if (conf["greeting"].Contains("damen") || conf["greeting"].Contains("ladies")) conf["salutation"] = "none";
+				if (conf["salutation"] != "none") conf["salutation"] = conf["greeting"].Contains("frau") || conf["greeting"].Contains("miss") || conf["greeting"].Contains("mrs") ? "1" : "0";
 				conf.Remove("greeting");
 			}
 

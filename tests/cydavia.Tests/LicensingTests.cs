@@ -91,6 +91,12 @@ namespace cydavia.Tests
             Assert.True(PortalDataDialog.Validate(data));
             data["tel"] = null;
             Assert.False(PortalDataDialog.Validate(data));
+            // A private-only dialog without stored data keeps its company "Privat".
+            Ui.Run(() =>
+            {
+                using (var dialog = new PortalDataDialog(new Ini(), true))
+                    Assert.Equal("Privat", Ui.Get<TextBox>(dialog, "iCompany").Text);
+            });
         }
     
         [Fact]
@@ -118,6 +124,7 @@ namespace cydavia.Tests
         {
             string[] subs = null, users = null;
             int usage = -1;
+            (bool, int) type = default;
             WithLicence(f =>
             {
                 subs = Ui.Rows(Ui.Get<ListView>(f, "SubList"));
@@ -125,7 +132,18 @@ namespace cydavia.Tests
                 usage = Ui.Get<ListView>(f, "UsageList").Items.Count;
                 Ui.Call(f, "BInit_Click");
                 Ui.Call(f, "BRefreshContract_Click");
-            }, Ui.Yes);
+                var list = Ui.Get<ListView>(f, "SubList");
+                Ui.Get<TabControl>(f, "Tabs").SelectedTab = (TabPage)list.Parent;
+                Ui.Select(list, "510");
+                Ui.Call(f, "BEdit_Click");
+            }, f =>
+            {
+                if (!(f is PdfmailerLicenseDialog)) return "Yes";
+                // The sub-licence's type comes from its options.
+                type = (Ui.Get<CheckBox>(f, "iHaveType").Checked, Ui.Get<ComboBox>(f, "iType").SelectedIndex);
+                return null;
+            });
+            Assert.Equal((true, 1), type);
             Assert.Contains(subs, r => r.StartsWith("510|"));
             Assert.Contains(users, r => r.Contains("anna@example.org"));
             Assert.Equal(1, usage);
