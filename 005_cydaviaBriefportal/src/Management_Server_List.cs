@@ -834,7 +834,8 @@ namespace cydavia.Briefportal
             return;
           if (dlg.Save)
             {
-            string path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "script");
+            // The same folder the script menu is loaded from.
+            string path = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "script");
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
             path = Path.Combine(path, dlg.FileName);
             // Declining the overwrite shows the dialog again with the entered script, so another

@@ -88,8 +88,8 @@ namespace cydavia.Briefportal
             
       IPAddress ip;
       // Only IPv4 is accepted; a valid IPv6 text like "::1" parses but fails the address family
-      // check.
-      if (!IPAddress.TryParse(iIp.Text,out ip) || ip.AddressFamily!=S.AddressFamily.InterNetwork)
+      // check, and a short form like "10.1.2" fails as it doesn't read back the same.
+      if (!IPAddress.TryParse(iIp.Text,out ip) || ip.AddressFamily!=S.AddressFamily.InterNetwork || ip.ToString()!=iIp.Text)
       {
         MessageBox.Show("Die IP Adresse muss eine gültige IPv4 Adresse sein.","Ungültige IP Adresse", MessageBoxButtons.OK,MessageBoxIcon.Error);
         return;

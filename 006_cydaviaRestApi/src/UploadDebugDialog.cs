@@ -693,7 +693,8 @@ namespace cydavia.RestApi
          if(Validation.json!=null && !Save(file+".json",Validation.json)) return;
          if(Validation.jsonProcessed!=null && !Save(file+".processed.json",Validation.jsonProcessed)) return;
          if(Validation.html!=null && !Save(file+".html",Validation.html)) return;
-         if(Pdf!=null && !Save(file+".pdf",File.ReadAllBytes(Pdf))) return;
+         // A PDF that couldn't be decoded has a temp path but no temp file.
+         if(Pdf!=null && File.Exists(Pdf) && !Save(file+".pdf",File.ReadAllBytes(Pdf))) return;
          if(Validation.pdfmailerConfig!=null) Save(file+".cfg",Validation.pdfmailerConfig);
          if(Record["debug"]!=String.Empty && !Save(file+".log",Record["debug"])) return;
          if(!String.IsNullOrWhiteSpace(Record["request"]))

@@ -77,7 +77,7 @@ namespace cydavia.OpenPortal
                     p.StartInfo.Arguments =
                         "--finishupdate " + '\"' + Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + '\"' +
                         " --process " + Process.GetCurrentProcess().Id +
-                        (parameters.ContainsKey("data") ? " --data " + parameters["data"] : "");
+                        (parameters.ContainsKey("data") ? " --data \"" + parameters["data"] + "\"" : "");
 
                     p.Start();
                 }
