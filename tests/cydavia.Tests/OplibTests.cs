@@ -42,6 +42,15 @@ namespace cydavia.Tests
             Assert.Equal("Eva Neu", helper.RowObjects.Single()["name"]);
             Assert.Equal(1, helper.Delete(new[] { row.AsInt("id") }));
             Assert.Equal(0, helper.TotalHits);
+            // Pre-caching switched on after a load fetches the next page, and again after each move.
+            var paged = new TableServiceHelper { Portal = 20, TableDesign = 70, RecordSelection = 80, PageLimit = 1 };
+            paged.Load();
+            paged.PreCache = true;
+            paged.HandlePreCache().Wait();
+            paged.Page = 1;
+            paged.Load();
+            paged.HandlePreCache().Wait();
+            Assert.Equal(new[] { 0, 1, 2 }, Ui.Get<System.Collections.Generic.Dictionary<int, TableServiceCache>>(paged, "_Cache").Keys.OrderBy(k => k));
         }
 
         [Fact]
